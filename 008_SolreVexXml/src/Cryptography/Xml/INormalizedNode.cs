@@ -1,0 +1,9 @@
+using System.Xml;
+
+namespace SolreVex.Xml.Cryptography.Xml
+{
+    internal interface INormalizedNode
+    {
+        void WriteText(NormalTextWriter writer, XmlNamespacesContext namespacesContext);
+    }
+}
