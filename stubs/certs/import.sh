@@ -1,0 +1,17 @@
+#!/bin/bash
+# Imports the two TEST certificates (client and server, with their keys) into Mono's
+# CurrentUser and LocalMachine "My" stores. For this machine's tests and the stand-in only.
+set -e
+here="$(cd "$(dirname "$0")" && pwd)"
+tmp="$(mktemp -d)"
+for name in client server; do
+  openssl x509 -in "$here/$name.crt" -outform DER -out "$tmp/$name.cer"
+  openssl pkcs12 -export -in "$here/$name.crt" -inkey "$here/$name.key" -out "$tmp/$name.pfx" -passout pass:test \
+    -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1
+  for store in -c -m; do
+    certmgr -add $store My "$tmp/$name.cer" > /dev/null
+    certmgr -importKey $store -p test My "$tmp/$name.pfx" > /dev/null
+  done
+done
+rm -rf "$tmp"
+echo "test certificates imported"
