@@ -12,7 +12,7 @@ namespace SolreVex.FnsEmployeesCount.Service {
     /// <summary>
     /// Client for the two-step headcount exchange: SendEmployeesCountRequest returns a request id,
     /// and GetEmployeesCountResponse is then polled with that id until the status is no longer
-    /// InProcess.
+    /// NotReady.
     /// </summary>
     public class FnsEmployeesCountServiceProxy : ServiceProxyBase {
         /// <summary>
@@ -84,7 +84,7 @@ namespace SolreVex.FnsEmployeesCount.Service {
                     result.MethodResultDescription = string.Format("Код: {0}. Ошибка: {1}", (int)obr.КодОбр, "Неизвестная ошибка.");
                 }
             } else if (response.MessageData.AppData.Документ.Item is string) {//строку выдает только при успешных запросах
-                result.MethodResultStatus = MethodResultStatusType.Success;
+                result.MethodResultStatus = MethodResultStatusType.Accepted;
                 result.RequestId = response.MessageData.AppData.Документ.Item as string;
             } else {
                 // Any other item type means the schema and the service disagree, so it fails
@@ -141,8 +141,8 @@ namespace SolreVex.FnsEmployeesCount.Service {
 
                 FillMethodResponseResultByErrorCode(result, obr.КодОбр);
             } else if (response.MessageData.AppData.Документ.Item is ДокументСрСписЧисл) {
-                // Only this branch yields Ready, and SourceResponse is set only here.
-                result.MethodResultStatus = MethodResultStatusType.Ready;
+                // Only this branch yields CompletedPositive, and SourceResponse is set only here.
+                result.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                 result.SourceResponse = response.MessageData.AppData.Документ.Item as ДокументСрСписЧисл;
             } else {
                 throw new ApplicationException("Неизвестный тип ответа.");
@@ -164,7 +164,7 @@ namespace SolreVex.FnsEmployeesCount.Service {
             switch (errorCode) {
                 case ДокументСведОбрабКодОбр1.Item01:
 
-                    result.MethodResultStatus = MethodResultStatusType.NotFound;
+                    result.MethodResultStatus = MethodResultStatusType.CompletedNegative;
                     result.MethodResultDescription = "Cведения о налогоплательщике не найдены."; // обычное уведомление
                     break;
 
@@ -172,7 +172,7 @@ namespace SolreVex.FnsEmployeesCount.Service {
 
                     // No description is set here. The caller should repeat
                     // GetEmployeesCountResponse with the same id after a pause.
-                    result.MethodResultStatus = MethodResultStatusType.InProcess;
+                    result.MethodResultStatus = MethodResultStatusType.NotReady;
                     // повтор запроса с указанным идентификатором через несколько минут
                     break;
 

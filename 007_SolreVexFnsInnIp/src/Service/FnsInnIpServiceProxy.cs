@@ -93,12 +93,12 @@ namespace SolreVex.FnsInnIp.Service
             // hit by the empty Inn and the description.
             if (response.MessageData.AppData.Item is INNFL_RsMessageDataAppDataNoreturn)
             {
-                result.MethodResultStatus = MethodResultStatusType.Success;
+                result.MethodResultStatus = MethodResultStatusType.CompletedNegative;
                 result.MethodResultDescription = "Сведения об ИНН не найдены";
             }
             else if (response.MessageData.AppData.Item is string)
             {
-                result.MethodResultStatus = MethodResultStatusType.Return;
+                result.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                 result.Inn = response.MessageData.AppData.Item as string;
             }
             else
@@ -142,13 +142,13 @@ namespace SolreVex.FnsInnIp.Service
                 if (noResult.КодОбр == "91")
                 {
                     //Сведения об ИНН не найдены
-                    result.MethodResultStatus = MethodResultStatusType.Success;
+                    result.MethodResultStatus = MethodResultStatusType.CompletedNegative;
                     result.MethodResultDescription = "Сведения об ИНН не найдены";
                 }
                 else if (noResult.КодОбр == "92")
                 {
                     //Ответ не готов
-                    result.MethodResultStatus = MethodResultStatusType.Waite;
+                    result.MethodResultStatus = MethodResultStatusType.NotReady;
                     result.MethodResultDescription = "Ответ не готов";
                 }
                 else
@@ -159,7 +159,7 @@ namespace SolreVex.FnsInnIp.Service
             else if (response.MessageData.AppData.Item is Документ3)
             {
                 Документ3 document = response.MessageData.AppData.Item as Документ3;
-                result.MethodResultStatus = MethodResultStatusType.Return;
+                result.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                 // An answer document with no entries throws instead of returning Return with an
                 // empty number.
                 if (document.Ответ.Length == 0)

@@ -193,7 +193,7 @@ namespace SolreVex.Common.Service.Realization
                             };
 
             asymmetricSecurityBindingElement.LocalClientSettings.DetectReplays = false;
-            asymmetricSecurityBindingElement.EnableUnsecuredResponse = clientSettings.EnableUnsecuredResponse;
+            typeof(SecurityBindingElement).GetProperty("EnableUnsecuredResponse")?.SetValue(asymmetricSecurityBindingElement, clientSettings.EnableUnsecuredResponse);
 
 
             var textMessageEncodingBindingElement = new TextMessageEncodingBindingElement
@@ -265,7 +265,7 @@ namespace SolreVex.Common.Service.Realization
 
             client.ChannelFactory.Endpoint.Contract.ProtectionLevel = System.Net.Security.ProtectionLevel.Sign;
 
-            client.ChannelFactory.Endpoint.Behaviors.Add(new MustUnderstandBehavior(false));
+            if (Type.GetType("Mono.Runtime") == null) client.ChannelFactory.Endpoint.Behaviors.Add(new MustUnderstandBehavior(false));
 
             if (clientSettings.HasSpecalistCertificate && clientSpecialistCertificate != null) client.ChannelFactory.Endpoint.Behaviors.Add(new SigningMessageBehavior(clientSpecialistCertificate));
 

@@ -190,8 +190,14 @@ namespace SolreVex.Common.Service.Entities.Encoders
             int maxSizeOfHeaders,
             string contentType)
         {
-            // Streamed reads and writes pass straight through and record no history.
-            return m_innerEncoder.ReadMessage(stream, maxSizeOfHeaders, contentType);
+            // Mono's HTTP transport reads and writes through the streamed overloads: they go
+            // through the buffered ones, so the history and the inner encoders work there too.
+            var rawStream = new MemoryStream();
+            stream.CopyTo(rawStream);
+            var bufferManager = BufferManager.CreateBufferManager(0, int.MaxValue);
+            var buffer = bufferManager.TakeBuffer((int)rawStream.Length);
+            Array.Copy(rawStream.GetBuffer(), buffer, rawStream.Length);
+            return ReadMessage(new ArraySegment<byte>(buffer, 0, (int)rawStream.Length), bufferManager, contentType);
         }
 
         /// <summary>
@@ -203,7 +209,8 @@ namespace SolreVex.Common.Service.Entities.Encoders
             Message message,
             Stream stream)
         {
-            m_innerEncoder.WriteMessage(message, stream);
+            var rawMessage = WriteMessage(message, int.MaxValue, BufferManager.CreateBufferManager(0, int.MaxValue), 0);
+            stream.Write(rawMessage.Array, rawMessage.Offset, rawMessage.Count);
         }
 
         /// <summary>

@@ -96,8 +96,11 @@ namespace SolreVex.Common.Service.Entities.Encoders
 
         public override ArraySegment<byte> WriteMessage(Message message, int maxMessageSize, BufferManager bufferManager, int messageOffset)
         {
-            var rawMessage = m_innerEncoder.WriteMessage(message, maxMessageSize, bufferManager, messageOffset);
-            var document = Load(rawMessage);
+            // The inner encoder writes to a stream: Mono's buffered text encoder gives a segment
+            // as long as the whole buffer.
+            var rawMessage = new MemoryStream();
+            m_innerEncoder.WriteMessage(message, rawMessage);
+            var document = Load(new ArraySegment<byte>(rawMessage.ToArray()));
 
             foreach (XmlElement header in SelectHeaders(document))
             {
@@ -109,14 +112,15 @@ namespace SolreVex.Common.Service.Entities.Encoders
                 }
             }
 
-            bufferManager.ReturnBuffer(rawMessage.Array);
             return Save(document, bufferManager, messageOffset);
         }
 
         private static XmlDocument Load(ArraySegment<byte> buffer)
         {
             var document = new XmlDocument { PreserveWhitespace = true };
-            document.Load(new MemoryStream(buffer.Array, buffer.Offset, buffer.Count));
+            var bytes = new byte[buffer.Count];
+            Array.Copy(buffer.Array, buffer.Offset, bytes, 0, bytes.Length);
+            document.Load(new MemoryStream(bytes));
             return document;
         }
 
