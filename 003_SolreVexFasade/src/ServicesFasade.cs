@@ -352,12 +352,13 @@ namespace SolreVex.Fasade
         public FnsEgrSid0000124Service ComGetFnsEgrSID0000124Service(string serviceAddress, string serviceCertificateThumbprint, string senderSmevName, string senderSmevCode,
             string recipientSmevName, string recipientSmevCode, string originatorSmevName, string originatorSmevCode, string сlientCertificateThumbprint, string urlCrmServer, string organization, string crmCookie)
         {
-            // Unlike ComGetFnsEgrService, this method accepts a client certificate thumbprint, but
-            // it is not passed on to the parameters built here.
+            // Unlike ComGetFnsEgrService, this method accepts a client certificate thumbprint and
+            // passes it on to the parameters built here.
             var parameters = new SmevServiceParameters
             {
                 ServiceAddress = serviceAddress,
                 ServiceCertificateThumbprint = serviceCertificateThumbprint,
+                ClientCertificateThumbprint = сlientCertificateThumbprint,
                 Recipient = new SmevActorIdentification { Code = recipientSmevCode, Name = recipientSmevName }
             };
 
@@ -446,12 +447,12 @@ namespace SolreVex.Fasade
         public FnsEmployeesCountService ComGetFnsEmployeesCountService(string serviceAddress, string serviceCertificateThumbprint, string senderSmevName, string senderSmevCode,
             string recipientSmevName, string recipientSmevCode, string originatorSmevName, string originatorSmevCode, string сlientCertificateThumbprint, string urlCrmServer, string organization, string crmCookie)
         {
-            // The client certificate thumbprint argument is accepted but not used in building
-            // these parameters.
+            // The client certificate thumbprint argument is passed on to these parameters.
             var parameters = new SmevServiceParameters
             {
                 ServiceAddress = serviceAddress,
                 ServiceCertificateThumbprint = serviceCertificateThumbprint,
+                ClientCertificateThumbprint = сlientCertificateThumbprint,
                 Recipient = new SmevActorIdentification { Code = recipientSmevCode, Name = recipientSmevName }
             };
 

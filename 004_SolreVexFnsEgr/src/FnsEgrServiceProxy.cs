@@ -182,7 +182,7 @@ namespace SolreVex.FnsEgr
                         // already mapped in this batch.
                         if ((ДокументОтветКодОбр1)documentResponse.Item == ДокументОтветКодОбр1.Item01)
                         {
-                            result = new IndividualPersonRequestResult() { MethodResultStatus = MethodResultStatusType.EmptyResult, MethodResultDescription = "Запрашиваемые сведения не найдены" };
+                            result = new IndividualPersonRequestResult() { MethodResultStatus = MethodResultStatusType.CompletedNegative, MethodResultDescription = "Запрашиваемые сведения не найдены" };
                         }
                         else
                         {
@@ -198,7 +198,7 @@ namespace SolreVex.FnsEgr
                 {
                     result = GetIndividualPerson(item);
                     // Status is set after mapping, because GetIndividualPerson does not set it.
-                    result.MethodResultStatus = MethodResultStatusType.Data;
+                    result.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                 }
 
                 // The result is serialized only after its status is set, so the stored XML
@@ -287,7 +287,7 @@ namespace SolreVex.FnsEgr
                         // loses the whole batch.
                         if ((ДокументОтветКодОбр)documentResponse.Item == ДокументОтветКодОбр.Item01)
                         {
-                            result = new LegalPersonRequestResult() { MethodResultStatus = MethodResultStatusType.EmptyResult, MethodResultDescription = "Запрашиваемые сведения не найдены" };
+                            result = new LegalPersonRequestResult() { MethodResultStatus = MethodResultStatusType.CompletedNegative, MethodResultDescription = "Запрашиваемые сведения не найдены" };
                         }
                         else
                         {
@@ -302,7 +302,7 @@ namespace SolreVex.FnsEgr
                 else
                 {
                     result = GetLegalPerson(item);
-                    result.MethodResultStatus = MethodResultStatusType.Data;
+                    result.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                 }
 
                 // Serialized after the status is set, so the XML copy carries the status too.
@@ -366,7 +366,7 @@ namespace SolreVex.FnsEgr
             var result = new AsyncRequestResult()
             {
                 RequestId = response.MessageData.AppData.Документ.ИдДок,
-                MethodResultStatus = MethodResultStatusType.Acknowledge
+                MethodResultStatus = MethodResultStatusType.Accepted
             };
 
             return result;
@@ -421,7 +421,7 @@ namespace SolreVex.FnsEgr
             var result = new AsyncRequestResult()
             {
                 RequestId = response.MessageData.AppData.Документ.ИдДок,
-                MethodResultStatus = MethodResultStatusType.Acknowledge
+                MethodResultStatus = MethodResultStatusType.Accepted
             };
 
             return result;
@@ -488,7 +488,7 @@ namespace SolreVex.FnsEgr
             }
 
             var fullIndividualPerson = GetFullIndividualPerson(response.MessageData.AppData.Документ.СвИП);
-            fullIndividualPerson.MethodResultStatus = MethodResultStatusType.Data;
+            fullIndividualPerson.MethodResultStatus = MethodResultStatusType.CompletedPositive;
 
             return fullIndividualPerson;
         }
@@ -546,7 +546,7 @@ namespace SolreVex.FnsEgr
             }
 
             var fullLegalPerson = GetFullLegalPerson(response.MessageData.AppData.Документ.СвЮЛ);
-            fullLegalPerson.MethodResultStatus = MethodResultStatusType.Data;
+            fullLegalPerson.MethodResultStatus = MethodResultStatusType.CompletedPositive;
 
             return fullLegalPerson;
         }
@@ -1554,11 +1554,11 @@ namespace SolreVex.FnsEgr
             {
                 case "01":
                     result.MethodResultDescription = "Запрашиваемые сведения не найдены";
-                    result.MethodResultStatus = MethodResultStatusType.EmptyResult;
+                    result.MethodResultStatus = MethodResultStatusType.CompletedNegative;
                     return;
                 case "51":
                     result.MethodResultDescription = "Запрос принят в обработку";
-                    result.MethodResultStatus = MethodResultStatusType.Acknowledge;
+                    result.MethodResultStatus = MethodResultStatusType.Accepted;
                     return;
                 case "52":
                     result.MethodResultDescription = "Ответ не готов";
@@ -1566,7 +1566,7 @@ namespace SolreVex.FnsEgr
                     return;
                 case "53":
                     result.MethodResultDescription = "Сведения не могут быть предоставлены в электронном виде";
-                    result.MethodResultStatus = MethodResultStatusType.EmptyResult;
+                    result.MethodResultStatus = MethodResultStatusType.CompletedNegative;
                     return;
                 // This code is not turned into a result status; it ends the call with an
                 // exception.

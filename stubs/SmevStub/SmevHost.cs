@@ -28,6 +28,7 @@ namespace SmevStub
             var registry = Registry.Load();
             var host = new SmevHost { BaseAddress = string.Format("http://127.0.0.1:{0}/", port) };
             host.Add(new FnsEmployeesCountStub(registry), typeof(SolreVex.FnsEmployeesCount.FnsEmployeesCountService.FNSSRCHISWSPort), "FnsEmployeesCount");
+            host.Add(new FnsInnIpStub(registry), typeof(SolreVex.FnsInnIp.FnsInnService.FNSINNSvc_24Port), "FnsInnIp");
             return host;
         }
 

@@ -71,12 +71,12 @@ namespace SolreVex.Common.Helpers
         private static void AsnAddValueByCode(AsnEncodedData name, string code, ref string result)
         {
             // Получаем имя отдельного параметра
-            var reg = new Regex(code + @"=(.*?)\r\n", RegexOptions.IgnoreCase);
-            // The pattern relies on the multi-line form, where each attribute ends with CRLF, to
+            var reg = new Regex(code + "=(.*?)" + Environment.NewLine, RegexOptions.IgnoreCase);
+            // The pattern relies on the multi-line form, where each attribute ends with a line break, to
             // find the end of a value. Only the first match counts.
             string str = name.Format(true);
             Match match = reg.Match(str);
-            string newStr = match.Success ? match.Value.Replace(code + "=", string.Empty).Replace("\r\n", string.Empty) : string.Empty;
+            string newStr = match.Success ? match.Value.Replace(code + "=", string.Empty).Replace(Environment.NewLine, string.Empty) : string.Empty;
 
             // пустую строку или незаполненные параметры не добавляем
             if (newStr == string.Empty || newStr == "0")

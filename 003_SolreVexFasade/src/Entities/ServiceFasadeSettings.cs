@@ -49,9 +49,8 @@ namespace SolreVex.Fasade.Entities
         /// </summary>
         public ServiceFasadeSettings()
         {
-            // Opens the configuration of the given path rather than of the running executable, so
-            // all users of the library share that one file.
-            m_configuration = ConfigurationManager.OpenExeConfiguration(@"d:\file");
+            // Opens the configuration of the running executable.
+            m_configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
             // ищем секцию параметров сервисов
             m_sectionServiceParameters = m_configuration.GetSection("SmevService") as SmevServiceSectionHandler;

@@ -32,7 +32,7 @@ namespace SolreVex.Fasade.Services
             var requestParameters = new EmployeesCountMethodRequestParameters
             {
                 Inn = personInn,
-                PersonType = personType == 0 ? PersonType.Fl : PersonType.Ul
+                PersonType = personType == 0 ? PersonType.Individual : PersonType.Legal
             };
             return RequestEmployeesCount(crmRequestId, requestParameters);
         }

@@ -1,4 +1,3 @@
-using SolreVex.Common.Crypto.Certificates;
 using SolreVex.Common.Service.Fasade;
 using SolreVex.FnsEgr.Methods.Requests;
 

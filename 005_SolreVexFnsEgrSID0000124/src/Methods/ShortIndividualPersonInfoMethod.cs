@@ -10,7 +10,7 @@ namespace SolreVex.FnsEgrSID0000124.Methods
     /// type the full individual query uses.
     /// </summary>
     public class ShortIndividualPersonInfoMethod :
-        AsyncMethodBase<ShortPersonRequestParameters, AsyncRequestResult, ShortPersonResponseParameters, FullPersonResponseResult>
+        AsyncMethodBase<ShortPersonRequestParameters, AsyncRequestResult, ShortPersonResponseParameters, IndividualPersonResponseResult>
     {
         public ShortIndividualPersonInfoMethod(ServiceProxyBase serivce) : base(serivce)
         {
@@ -27,7 +27,7 @@ namespace SolreVex.FnsEgrSID0000124.Methods
             return ((Service.FnsEgrSID0000124ServiceProxy)this.Service).GetIndividualPersonInfoRequest(request.Identification);
         }
 
-        protected override FullPersonResponseResult InternalGetResponse(ShortPersonResponseParameters request)
+        protected override IndividualPersonResponseResult InternalGetResponse(ShortPersonResponseParameters request)
         {
             // RequestId must come from an earlier GetIndividualPersonInfoRequest.
             return ((Service.FnsEgrSID0000124ServiceProxy)this.Service).GetIndividualPersonInfoResponse(request.RequestId);

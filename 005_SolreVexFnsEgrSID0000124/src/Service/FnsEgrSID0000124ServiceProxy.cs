@@ -202,7 +202,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 if (!message.HasDetail)
                 {
                     result.MethodResultDescription = ex.Message;
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     return result;
                 }
 
@@ -243,7 +243,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
 
             // The request id is copied only when the service accepted the request for processing.
             // Callers poll with it later; any other status leaves RequestId unset.
-            if (rslt.MethodResultStatus == MethodResultStatusType.Processing)
+            if (rslt.MethodResultStatus == MethodResultStatusType.Accepted)
             {
                 rslt.RequestId = serviceResponse.MessageData.AppData.Документ.ИдЗапросФ;
             }
@@ -290,7 +290,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 if (!message.HasDetail)
                 {
                     result.MethodResultDescription = ex.Message;
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     return result;
                 }
 
@@ -326,7 +326,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     {
                         case ДокументОтветСвИП response1:
                             rslt = GetIndividualPerson(response1);
-                            rslt.MethodResultStatus = MethodResultStatusType.Ok;
+                            rslt.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                             break;
                         case ДокументОтветКодОбр1 response1:
                             rslt = new IndividualPersonResponseResult();
@@ -408,7 +408,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 if (!message.HasDetail)
                 {
                     result.MethodResultDescription = ex.Message;
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     return result;
                 }
 
@@ -434,7 +434,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
             }
             var rslt = new AsyncRequestResult();
             FillMethodResultByErrorCode(rslt, serviceResponse.MessageData.AppData.Документ.КодОбр.ToString());
-            if (rslt.MethodResultStatus == MethodResultStatusType.Processing)
+            if (rslt.MethodResultStatus == MethodResultStatusType.Accepted)
             {
                 rslt.RequestId = serviceResponse.MessageData.AppData.Документ.ИдЗапросФ;
             }
@@ -481,7 +481,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 if (!message.HasDetail)
                 {
                     result.MethodResultDescription = ex.Message;
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     return result;
                 }
 
@@ -516,7 +516,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     {
                         case ДокументОтветСвЮЛ serviceResult:
                             result = GetLegalPerson(response.Item as ДокументОтветСвЮЛ);
-                            result.MethodResultStatus = MethodResultStatusType.Ok;
+                            result.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                             break;
                         case ДокументОтветКодОбр response1:
                             result = new LegalPersonResponseResult();
@@ -590,7 +590,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
             var result = new AsyncRequestResult
             {
                 RequestId = serviceResponse.MessageData.AppData.Документ.ИдЗапросФ,
-                MethodResultStatus = MethodResultStatusType.Processing
+                MethodResultStatus = MethodResultStatusType.Accepted
             };
             return result;
         }
@@ -645,7 +645,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
             var result = new AsyncRequestResult
             {
                 RequestId = serviceResponse.MessageData.AppData.Документ.ИдЗапросФ,
-                MethodResultStatus = MethodResultStatusType.Processing
+                MethodResultStatus = MethodResultStatusType.Accepted
             };
             return result;
         }
@@ -690,7 +690,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 if (!message.HasDetail)
                 {
                     result.MethodResultDescription = ex.Message;
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     return result;
                 }
 
@@ -716,7 +716,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
             {
                 case ДокументСвИП response:
                     var result = GetFullIndividualPerson(response);
-                    result.MethodResultStatus = MethodResultStatusType.Ok;
+                    result.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                     return result;
                 case ДокументКодОбр4 response:
                     var codeResult = new FullPersonResponseResult();
@@ -767,7 +767,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 if (!message.HasDetail)
                 {
                     result.MethodResultDescription = ex.Message;
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     return result;
                 }
 
@@ -791,7 +791,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
             {
                 case ДокументСвЮЛ response:
                     var result = GetFullLegalPerson(response);
-                    result.MethodResultStatus = MethodResultStatusType.Ok;
+                    result.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                     return result;
                 case ДокументКодОбр2 response:
                     var codeResult = new FullLegalPersonResponseResult();
@@ -1568,9 +1568,9 @@ namespace SolreVex.FnsEgrSID0000124.Service
             {
                 result.FullIndividualPerson.IPRegistration = new IPRegistration
                 {
-                    Date = response.СвРегИП.ДатаРег,
-                    Number = response.СвРегИП.РегНом,
-                    Registrator = response.СвРегИП.НаимРО
+                    RegistrationDate = response.СвРегИП.ДатаРег,
+                    RegNum = response.СвРегИП.РегНом,
+                    RegistratorName = response.СвРегИП.НаимРО
                 };
             }
             if (response.СвКФХ != null)
@@ -1749,11 +1749,11 @@ namespace SolreVex.FnsEgrSID0000124.Service
             {
                 case "Item01":
                     result.MethodResultDescription = "Запрашиваемые сведения не найдены";
-                    result.MethodResultStatus = MethodResultStatusType.NotFound;
+                    result.MethodResultStatus = MethodResultStatusType.CompletedNegative;
                     break;
                 case "Item51":
                     result.MethodResultDescription = "Запрос принят в обработку";
-                    result.MethodResultStatus = MethodResultStatusType.Processing;
+                    result.MethodResultStatus = MethodResultStatusType.Accepted;
                     break;
                 case "Item52":
                     result.MethodResultDescription = "Ответ не готов";
@@ -1761,7 +1761,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     break;
                 case "Item53":
                     result.MethodResultDescription = errorDetail ?? "Сведения не могут быть предоставлены в электронном виде";
-                    result.MethodResultStatus = MethodResultStatusType.NotFound;
+                    result.MethodResultStatus = MethodResultStatusType.CompletedNegative;
                     break;
                 case "Item81":
                     // A signature mismatch (81) and a system error (99) are raised as exceptions
@@ -1769,31 +1769,31 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     throw new ApplicationException("Несовпадение сигнатур цифровой подписи");
                 case "Item82":
                     result.MethodResultDescription = errorDetail ?? "Ошибка форматно-логического контроля";
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     break;
                 case "Item83":
                     result.MethodResultDescription = errorDetail ?? "Отсутствует запрос с указанным идентификатором запроса  и видом запрошенных сведений от данного органа";
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     break;
                 case "Item84":
                     result.MethodResultDescription = errorDetail ?? "СКП выдан УЦ, не входящим в сеть доверия ФНС России, или срок действия СКП истек, или СКП отозван";
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     break;
                 case "Item85":
                     result.MethodResultDescription = errorDetail ?? "Неверный OID в СКП ";
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     break;
                 case "Item86":
                     result.MethodResultDescription = errorDetail ?? "Не совпадают реквизиты запроса и СКП";
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     break;
                 case "Item87":
                     result.MethodResultDescription = errorDetail ?? "Обмен сведениями с обратившимся государственным органом не согласован";
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     break;
                 case "Item88":
                     result.MethodResultDescription = errorDetail ?? "Неуникальный идентификатор запроса";
-                    result.MethodResultStatus = MethodResultStatusType.Exception;
+                    result.MethodResultStatus = MethodResultStatusType.Error;
                     break;
                 case "Item99":
                     throw new ApplicationException("Системная ошибка");

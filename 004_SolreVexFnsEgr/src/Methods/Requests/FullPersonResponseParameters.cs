@@ -1,5 +1,4 @@
 using System;
-using SolreVex.Common.Crypto.Certificates;
 using SolreVex.Common.Service.Entities;
 using SolreVex.FnsEgr.Models;
 

@@ -1,4 +1,3 @@
-using SolreVex.Common.Crypto.Certificates;
 using SolreVex.Common.Service.Entities;
 using SolreVex.FnsEgr.Models;
 

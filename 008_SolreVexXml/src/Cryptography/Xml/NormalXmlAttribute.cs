@@ -10,7 +10,7 @@ namespace SolreVex.Xml.Cryptography.Xml
         }
 
         /// <summary>
-        /// Writes ' prefix:name="value"' with the value taken verbatim. The prefix must already be
+        /// Writes ' prefix:name="value"' with the value's ampersand, less-than and quote escaped. The prefix must already be
         /// in context, which the element ensures by entering attribute namespaces before writing.
         /// </summary>
         void INormalizedNode.WriteText( NormalTextWriter writer, XmlNamespacesContext nsContext)
@@ -22,7 +22,7 @@ namespace SolreVex.Xml.Cryptography.Xml
                 writer.WriteString(nsContext.GetPrefix(NamespaceURI) + ":");
             }
 
-            writer.WriteString(string.Format("{0}=\"{1}\"", LocalName, Value));
+            writer.WriteString(string.Format("{0}=\"{1}\"", LocalName, Value.Replace("&", "&amp;").Replace("<", "&lt;").Replace("\"", "&quot;")));
         }
 
         /// <summary>

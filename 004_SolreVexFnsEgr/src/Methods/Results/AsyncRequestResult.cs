@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+using SolreVex.Common.Service.Entities;
+
+namespace SolreVex.FnsEgr.Methods.Results
+{
+    /// <summary>
+    /// Result of a send step. RequestId is the handle the caller needs to collect the answer later.
+    /// </summary>
+    [ComVisible(true)]
+    public class AsyncRequestResult:MethodResult
+    {
+        public string RequestId { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace SolreVex.FnsEgr.Models
+{
+    /// <summary>
+    /// Регистрация в Фонде социального страхования
+    /// </summary>
+    [ComVisible(true)]
+    public class FSSRegistration
+    {
+        /// <summary>
+        /// Регистрационный номер в ФСС
+        /// </summary>
+        public string Number { get; set; }
+        /// <summary>
+        /// Дата регистрации
+        /// </summary>
+        public DateTime RegistrationDate { get; set; }
+        /// <summary>
+        /// Дата снятия с учёта
+        /// </summary>
+        public DateTime RegistrationEndDate { get; set; }
+        /// <summary>
+        /// Код исполнительного органа ФСС
+        /// </summary>
+        public string RegistratorCode { get; set; }
+        /// <summary>
+        /// Наименование исполнительного органа ФСС
+        /// </summary>
+        public string RegistratorName { get; set; }
+    }
+}

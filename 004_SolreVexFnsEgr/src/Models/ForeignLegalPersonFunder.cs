@@ -1,0 +1,19 @@
+using System.Runtime.InteropServices;
+
+namespace SolreVex.FnsEgr.Models
+{
+    /// <summary>
+    /// Foreign founder. Registration holds its registration details abroad.
+    /// </summary>
+    [ComVisible(true)]
+    public class ForeignLegalPersonFunder
+    {
+        public string Name { get; set; }
+        /// <summary>
+        /// ИНН
+        /// </summary>
+        public string Inn { get; set; }
+        public ForeignRegistrationPerson Registration { get; set; }
+        public CapitalShare LegalCapitalShare { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace SolreVex.FnsEgr.Models
+{
+    /// <summary>
+    /// Pension fund registration. BeginDate marks the start of contributions and may differ from
+    /// RegistrationDate.
+    /// </summary>
+    [ComVisible(true)]
+    public class PFRegistration
+    {
+        public string Number { get; set; }
+        /// <summary>
+        /// Государственный регистрационный номер (ГРН)
+        /// </summary>
+        public string Grn { get; set; }
+        public DateTime RegistrationDate { get; set; }
+        /// <summary>	
+        /// Дата начала исчисления и уплаты страховых взносов
+        /// </summary>
+        public DateTime BeginDate { get; set; }
+        /// <summary>
+        /// Дата снятия с учёта
+        /// </summary>
+        public DateTime RegistrationEndDate { get; set; }
+        public string RegistratorCode { get; set; }
+        public string RegistratorName { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Runtime.InteropServices;
+
+namespace SolreVex.FnsEgr.Models
+{
+    /// <summary>
+    /// Краткие сведения о юридическом лице
+    /// </summary>
+    [ComVisible(true)]
+    public class ShortLegalPerson
+    {
+        /// <summary>
+        /// Полное наименование
+        /// </summary>
+        public string Name { get; set; }
+        /// <summary>
+        /// ИНН
+        /// </summary>
+        public string Inn { get; set; }
+        /// <summary>
+        /// КПП
+        /// </summary>
+        public string Kpp { get; set; }
+        /// <summary>
+        /// ОГРН
+        /// </summary>
+        public string Ogrn { get; set; }
+        /// <summary>
+        /// Код по ОКОГУ
+        /// </summary>
+        public string Okogu { get; set; }
+    }
+}
