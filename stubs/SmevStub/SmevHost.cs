@@ -29,6 +29,8 @@ namespace SmevStub
             var host = new SmevHost { BaseAddress = string.Format("http://127.0.0.1:{0}/", port) };
             host.Add(new FnsEmployeesCountStub(registry), typeof(SolreVex.FnsEmployeesCount.FnsEmployeesCountService.FNSSRCHISWSPort), "FnsEmployeesCount");
             host.Add(new FnsInnIpStub(registry), typeof(SolreVex.FnsInnIp.FnsInnService.FNSINNSvc_24Port), "FnsInnIp");
+            host.Add(new FnsEgrSid0000124Stub(registry), typeof(SolreVex.FnsEgrSID0000124.FnsEgrService.FNSPubEGRService_24Port), "FnsEgrSID0000124");
+            host.Add(new FnsEgrStub(registry), typeof(SolreVex.FnsEgr.FNSPubEGRService.FNSPubEGRServicePort), "FnsEgr");
             return host;
         }
 

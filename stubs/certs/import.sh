@@ -8,9 +8,9 @@ for name in client server; do
   openssl x509 -in "$here/$name.crt" -outform DER -out "$tmp/$name.cer"
   openssl pkcs12 -export -in "$here/$name.crt" -inkey "$here/$name.key" -out "$tmp/$name.pfx" -passout pass:test \
     -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1
-  for store in -c -m; do
-    certmgr -add $store My "$tmp/$name.cer" > /dev/null
-    certmgr -importKey $store -p test My "$tmp/$name.pfx" > /dev/null
+  for machine in "" -m; do
+    certmgr -add -c $machine My "$tmp/$name.cer" > /dev/null
+    certmgr -importKey -c $machine -p test My "$tmp/$name.pfx" > /dev/null
   done
 done
 rm -rf "$tmp"

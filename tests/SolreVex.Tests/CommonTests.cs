@@ -7,7 +7,7 @@ using SolreVex.Common.Service.Entities;
 using SolreVex.Logging;
 using Xunit;
 
-namespace SolreVex.Tests
+namespace SolreVexTests
 {
     public class CommonTests
     {

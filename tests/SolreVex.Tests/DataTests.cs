@@ -5,7 +5,7 @@ using SolreVex.Common.Service.Entities;
 using SolreVex.Data;
 using Xunit;
 
-namespace SolreVex.Tests
+namespace SolreVexTests
 {
     public class DataTests : IDisposable
     {

@@ -4,7 +4,7 @@ using SolreVex.FnsEmployeesCount.Entities;
 using SolreVex.FnsEmployeesCount.FnsEmployeesCountService;
 using Xunit;
 
-namespace SolreVex.Tests
+namespace SolreVexTests
 {
     [Collection("smev")]
     public class FnsEmployeesCountTests

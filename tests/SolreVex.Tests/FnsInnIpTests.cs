@@ -5,7 +5,7 @@ using SolreVex.FnsInnIp.Entities;
 using SolreVex.FnsInnIp.Models;
 using Xunit;
 
-namespace SolreVex.Tests
+namespace SolreVexTests
 {
     [Collection("smev")]
     public class FnsInnIpTests

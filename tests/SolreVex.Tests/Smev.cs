@@ -3,7 +3,7 @@ using SmevStub;
 using SolreVex.Common.Service.Entities;
 using Xunit;
 
-namespace SolreVex.Tests
+namespace SolreVexTests
 {
     /// <summary>
     /// The SMEV stand-in, started once for all tests on a port of its own.

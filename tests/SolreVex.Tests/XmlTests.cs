@@ -5,7 +5,7 @@ using System.Xml;
 using SolreVex.Xml.Cryptography.Xml;
 using Xunit;
 
-namespace SolreVex.Tests
+namespace SolreVexTests
 {
     public class XmlTests
     {

@@ -53,6 +53,7 @@ namespace SolreVex.FnsEgr.FNSPubEGRService {
     [XmlType(AnonymousType = true, Namespace = "http://ws.unisoft/EGRNXX/ResponseVIPFL")]
     public enum ДокументСвИПСвФЛПол {
         [XmlEnum("1")] Item1,
+        [XmlEnum("2")] Item2,
     }
 
     [Serializable]

@@ -420,6 +420,7 @@ namespace SolreVex.FnsEgr.FNSPubEGRService {
     [XmlType(AnonymousType = true, Namespace = "http://ws.unisoft/EGRNXX/ResponseVIPUL")]
     public enum ДоляУстКапТипПрЗалог {
         [XmlEnum("1")] Item1,
+        [XmlEnum("2")] Item2,
     }
 
     [Serializable]

@@ -249,6 +249,8 @@ namespace SolreVex.Common.Service.Realization
 
             var binding = new CustomBinding(asymmetricSecurityBindingElement, messageEncodingBindingElement, httpTransportBindingElement);
 
+            if (Type.GetType("Mono.Runtime") != null) binding.Elements.Insert(0, new FaultConverterBindingElement());
+
             var client = Activator.CreateInstance(typeof(TClient), binding, endPointAddress) as TClient;
 
             if (client == null) throw new ApplicationException("Can not create service client.");

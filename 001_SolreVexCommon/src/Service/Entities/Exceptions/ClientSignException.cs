@@ -9,6 +9,7 @@ namespace SolreVex.Common.Service.Entities.Exceptions
     /// <summary>
     /// Исключение подписания сообщения на клиенте
     /// </summary>
+    [Serializable]
     public class ClientSignException : Exception
     {
         /// <summary>
