@@ -61,6 +61,57 @@ namespace SolreVexTests
         }
 
         [Fact]
+        public void RegistryExtractsFirstVersion()
+        {
+            foreach (var service in new[] { m_fasade.GetFnsEgrService(SmevFixture.Parameters("FnsEgr")), m_fasade.GetFnsEgrService(CrmParameters("FnsEgr")) })
+            {
+                var organisation = service.GetShortUlInfo("crm-1", "7701234567", "CRM", "1027700000011", "", 0, "5001234560");
+                Assert.True(organisation.MethodResultStatus == MethodResultStatusType.CompletedPositive, organisation.MethodResultDescription);
+                Assert.Equal("1035000000022", organisation.LegalPerson.Ogrn);
+                Assert.Equal("СМИРНОВ", service.GetShortFlInfo("crm-1", "7701234567", "CRM", "1027700000011", "", 1, "304770000000012").IndividualPerson.LastName);
+
+                var fullOrganisation = service.ResponseFullUlInfo("crm-1", "7701234567", "CRM", "1027700000011", "",
+                    service.RequestFullUlInfo("crm-1", "7701234567", "CRM", "1027700000011", "", 0, "7701234567", "1").RequestId);
+                Assert.True(fullOrganisation.MethodResultStatus == MethodResultStatusType.CompletedPositive, fullOrganisation.MethodResultDescription);
+                Assert.Equal("1027700000011", fullOrganisation.FullLegalPerson.Ogrn);
+                var fullSoleTrader = service.ResponseFullFlInfo("crm-1", "7701234567", "CRM", "1027700000011", "",
+                    service.RequestFullFlInfo("crm-1", "7701234567", "CRM", "1027700000011", "", 0, "500987654321", "1").RequestId);
+                Assert.True(fullSoleTrader.MethodResultStatus == MethodResultStatusType.CompletedPositive, fullSoleTrader.MethodResultDescription);
+                Assert.Equal("КУЗНЕЦОВА", fullSoleTrader.FullIndividualPerson.LastName);
+            }
+
+            var unknown = m_fasade.GetFnsEgrService(SmevFixture.Parameters("FnsEgr")).GetShortUlInfo("crm-1", "7701234567", "CRM", "1027700000011", "", 0, "7700000000");
+            Assert.Equal(MethodResultStatusType.CompletedNegative, unknown.MethodResultStatus);
+        }
+
+        [Fact]
+        public void RegistryExtractsSid0000124ThroughEachFactory()
+        {
+            var services = new[]
+            {
+                m_fasade.GetFnsEgrSID0000124Service(SmevFixture.Parameters("FnsEgrSID0000124")),
+                m_fasade.GetFnsEgrSID0000124Service(CrmParameters("FnsEgrSID0000124")),
+                m_fasade.ComGetFnsEgrSID0000124Service(Address("FnsEgrSID0000124"), SmevHost.ServerCertificateThumbprint, "CRM", "CRMT01001",
+                    "ФНС", "FNS001001", "CRM", "CRMT01001", SmevFixture.ClientThumbprint, "http://crm.local", "7701234567", "cookie")
+            };
+            foreach (var service in services)
+            {
+                var organisation = service.EgrServiceSendShortUlResponse("crm-1", service.RequestShortUlInfo("crm-1", 1, "7701234567").RequestId);
+                Assert.True(organisation.MethodResultStatus == MethodResultStatusType.CompletedPositive, organisation.MethodResultDescription);
+                Assert.Equal("1027700000011", organisation.LegalPerson.Ogrn);
+                var soleTrader = service.EgrServiceSendShortFlResponse("crm-1", service.RequestShortFlInfo("crm-1", 2, "304770000000012").RequestId);
+                Assert.Equal("771234567890", soleTrader.IndividualPerson.Inn);
+                var fullOrganisation = service.EgrServiceGetFullUlResponse("crm-1", service.RequestFullUlRequest("crm-1", 2, "1035000000022", "1").RequestId);
+                Assert.Equal("5001234560", fullOrganisation.FullLegalPerson.Inn);
+                var fullSoleTrader = service.EgrServiceGetFullFlResponse("crm-1", service.RequestFullFlInfo("crm-1", 1, "500987654321", "1").RequestId);
+                Assert.Equal("КУЗНЕЦОВА", fullSoleTrader.FullIndividualPerson.LastName);
+            }
+
+            var unknown = services[0].EgrServiceSendShortUlResponse("crm-1", "no-such-request");
+            Assert.Equal(MethodResultStatusType.Error, unknown.MethodResultStatus);
+        }
+
+        [Fact]
         public void InnThroughEachFactory()
         {
             foreach (var service in new[] { m_fasade.GetFnsInnIpService(SmevFixture.Parameters("FnsInnIp")), m_fasade.GetFnsInnIpService(CrmParameters("FnsInnIp")) })
