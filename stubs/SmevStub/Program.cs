@@ -15,7 +15,8 @@ namespace SmevStub
                 Console.WriteLine("SMEV stand-in listens on {0}", host.BaseAddress);
                 var stop = new ManualResetEvent(false);
                 Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.Set(); };
-                new Thread(() => { Console.ReadLine(); stop.Set(); }) { IsBackground = true }.Start();
+                // Without a console (stdin closed) only Ctrl+C stops it.
+                new Thread(() => { if (Console.ReadLine() != null) stop.Set(); }) { IsBackground = true }.Start();
                 stop.WaitOne();
             }
         }
