@@ -33,7 +33,10 @@ namespace SolreVex.Common.Service.Entities.MessageInspector
 
                 XmlDocument document = new XmlDocument { PreserveWhitespace = true };
 
-                XmlReader reader = buffer.CreateMessage().GetReaderAtBodyContents().ReadSubtree();
+                XmlReader bodyReader = buffer.CreateMessage().GetReaderAtBodyContents();
+                // Mono's body reader starts before the first element.
+                bodyReader.MoveToContent();
+                XmlReader reader = bodyReader.ReadSubtree();
 
                 document.Load(reader);
 
