@@ -8,6 +8,8 @@ using System.ServiceModel.Dispatcher;
 using System.Xml.Linq;
 using SolreVex.FnsEgr.FNSPubEGRService;
 
+using static SmevStub.RecordBlocks;
+
 namespace SmevStub
 {
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
@@ -210,38 +212,6 @@ namespace SmevStub
                 ИННФЛ = (string)t.Attribute("inn"),
                 КодВидИП = ДокументСвИПКодВидИП.Item1
             };
-        }
-
-        private static T Names<T>(XElement person) where T : new()
-        {
-            return Fill(new T(), "Фамилия", (string)person.Attribute("lastName"), "Имя", (string)person.Attribute("firstName"), "Отчество", (string)person.Attribute("middleName"));
-        }
-
-        private static T TaxOffice<T>(XElement record) where T : new()
-        {
-            return Fill(new T(), "КодНО", (string)record.Attribute("taxOfficeCode"), "НаимНО", (string)record.Attribute("taxOfficeName"));
-        }
-
-        private static T Address<T>(XElement record) where T : new()
-        {
-            var a = record.Element("address");
-            return Fill(new T(), "Индекс", (string)a.Attribute("index"), "КодРегион", (string)a.Attribute("regionCode"), "Дом", (string)a.Attribute("house"),
-                "Кварт", string.IsNullOrEmpty((string)a.Attribute("flat")) ? null : (string)a.Attribute("flat"),
-                "Регион", new РегионТип { ТипРегион = (string)a.Attribute("regionType"), НаимРегион = (string)a.Attribute("regionName") },
-                "Город", new ГородТип { ТипГород = (string)a.Attribute("cityType"), НаимГород = (string)a.Attribute("city") },
-                "Улица", new УлицаТип { ТипУлица = (string)a.Attribute("streetType"), НаимУлица = (string)a.Attribute("street") });
-        }
-
-        /// <summary>
-        /// Each response schema has its own copy of the same blocks (address, names, tax office): fill any copy by member names.
-        /// </summary>
-        private static T Fill<T>(T target, params object[] namesAndValues)
-        {
-            for (var i = 0; i < namesAndValues.Length; i += 2)
-            {
-                target.GetType().GetProperty((string)namesAndValues[i]).SetValue(target, namesAndValues[i + 1]);
-            }
-            return target;
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace SolreVex.Fasade.Entities
                 // When the section is missing it is added and saved at once, so the first run
                 // writes the empty section to the file.
                 m_configuration.Sections.Add("SmevService", m_sectionServiceParameters);
-                m_configuration.Save();
+                m_configuration.Save(ConfigurationSaveMode.Full);
             }
         }
 
@@ -116,7 +116,8 @@ namespace SolreVex.Fasade.Entities
             // is the collection key.
             headers.AddElement(header);
 
-            m_configuration.Save();
+            // Full: under Mono a Modified save drops the stored entries this call did not change.
+            m_configuration.Save(ConfigurationSaveMode.Full);
         }
 
         /// <summary>
@@ -154,7 +155,7 @@ namespace SolreVex.Fasade.Entities
             };
             // Saving a method name that exists replaces its earlier parameter set.
             headers.AddElement(header);
-            m_configuration.Save();
+            m_configuration.Save(ConfigurationSaveMode.Full);
         }
 
         /// <summary>
