@@ -64,7 +64,7 @@ namespace SolreVex.FnsEgr
         }
 
         /// <summary>
-        /// Collects a previously filed sole-trader extract. The result may be NotReady, EmptyResult
+        /// Collects a previously filed sole-trader extract. The result may be NotReady, CompletedNegative
         /// or Error instead of data, so the status must be checked.
         /// </summary>
         public FullPersonResponseResult GetFullIndividualPersonInfoResponse(ShortLegalPerson requestSender, string requestId)
@@ -74,7 +74,7 @@ namespace SolreVex.FnsEgr
 
         /// <summary>
         /// Collects a previously filed legal-entity extract. The result status may be NotReady,
-        /// EmptyResult or Error instead of data.
+        /// CompletedNegative or Error instead of data.
         /// </summary>
         public FullLegalPersonResponseResult GetFullLegalPersonInfoResponse(ShortLegalPerson requestSender, string requestId)
         {
@@ -177,7 +177,7 @@ namespace SolreVex.FnsEgr
                 {
                     if (documentResponse.Item is ДокументОтветКодОбр1)
                     {
-                        // Only the "not found" code becomes a result, with EmptyResult status.
+                        // Only the "not found" code becomes a result, with CompletedNegative status.
                         // Every other code in a short reply throws, and that discards the answers
                         // already mapped in this batch.
                         if ((ДокументОтветКодОбр1)documentResponse.Item == ДокументОтветКодОбр1.Item01)
@@ -283,7 +283,7 @@ namespace SolreVex.FnsEgr
                 {
                     if (documentResponse.Item is ДокументОтветКодОбр)
                     {
-                        // Only the "not found" code maps to EmptyResult. Any other code throws and
+                        // Only the "not found" code maps to CompletedNegative. Any other code throws and
                         // loses the whole batch.
                         if ((ДокументОтветКодОбр)documentResponse.Item == ДокументОтветКодОбр.Item01)
                         {
@@ -314,7 +314,7 @@ namespace SolreVex.FnsEgr
         }
 
         /// <summary>
-        /// Files a full sole-trader extract request. It returns at once with an Acknowledge status
+        /// Files a full sole-trader extract request. It returns at once with an Accepted status
         /// and the id the service assigned; the extract itself is fetched later.
         /// </summary>
         private AsyncRequestResult GetFullIndividualPersonRequestThroughSmev(ShortLegalPerson requestSender, string fileNumber, PersonIdentification identification)
@@ -374,7 +374,7 @@ namespace SolreVex.FnsEgr
 
         /// <summary>
         /// Files a full legal-entity extract request and returns the service-assigned id with
-        /// Acknowledge status.
+        /// Accepted status.
         /// </summary>
         private AsyncRequestResult GetFullLegalPersonRequestThroughSmev(ShortLegalPerson requestSender, string fileNumber, PersonIdentification identification)
         {
@@ -1543,7 +1543,7 @@ namespace SolreVex.FnsEgr
   
         /// <summary>
         /// Maps a service processing code, taken from a fault's detail, onto the result status.
-        /// Codes 01 and 53 mean "no data" (EmptyResult). Code 51 is Acknowledge and 52 is NotReady,
+        /// Codes 01 and 53 mean "no data" (CompletedNegative). Code 51 is Accepted and 52 is NotReady,
         /// which is the normal "try again later" answer when collecting a full extract. Codes 82 to
         /// 88 become Error results that the caller can read. Code 81, code 99 and any unlisted code
         /// throw instead of returning.

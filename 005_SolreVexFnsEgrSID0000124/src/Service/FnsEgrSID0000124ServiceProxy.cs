@@ -581,7 +581,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
 
             // Unlike the short requests, the full-extract requests do not decode a status code. A
             // missing request id is treated as a failed send, and any non-empty id is reported as
-            // Processing. Faults from this call are not caught here and propagate to the caller.
+            // Accepted. Faults from this call are not caught here and propagate to the caller.
             if (string.IsNullOrEmpty(serviceResponse.MessageData.AppData.Документ.ИдЗапросФ))
             {
                 throw new ApplicationException("Incorrect service response");

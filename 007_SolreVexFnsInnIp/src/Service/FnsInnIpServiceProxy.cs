@@ -36,7 +36,7 @@ namespace SolreVex.FnsInnIp.Service
 
         /// <summary>
         /// Fetches the answer to an earlier group query by its package id; the result can be
-        /// Return, Success (not found) or Waite (not ready yet).
+        /// CompletedPositive, CompletedNegative (not found) or NotReady (not ready yet).
         /// </summary>
         public GroupInnIpMethodResponseResult ResponseGroupIndividualPersonInn(string requestId)
         {
