@@ -121,6 +121,10 @@ namespace SolreVexTests
                 Assert.True(found.MethodResultStatus == MethodResultStatusType.CompletedPositive, found.MethodResultDescription);
                 Assert.Equal("500100000022", found.Inn);
             }
+
+            var unknown = m_fasade.GetFnsInnIpService(SmevFixture.Parameters("FnsInnIp")).GetSingleInnIp("crm-1", "7701234567", "CRM", "1027700000011", "02.06.1980", "Г. БАЛАШИХА",
+                "АННА", "СЕРГЕЕВНА", "ПЕТРОВА", "", "46 02", "222222", "10.07.2000", "ОВД", "");
+            Assert.Equal(MethodResultStatusType.CompletedNegative, unknown.MethodResultStatus);
         }
 
         [Fact]
