@@ -1,6 +1,7 @@
 // STAND-IN: the FNS person INN service (007) behind the SMEV stand-in.
 using System;
 using System.Globalization;
+using System.Linq;
 using System.ServiceModel;
 using System.Xml.Linq;
 using SolreVex.FnsInnIp.FnsInnService;
@@ -34,17 +35,20 @@ namespace SmevStub
         }
 
         /// <summary>
-        /// The library sends no group request, so the stand-in stores no package: a package id it does not know answers 91.
+        /// A package of the data file answers with the INN of each person it asked about; one not yet processed answers 92, an unknown id 91.
         /// </summary>
         public getINNFLGRResponse getINNFLGR(getINNFLGRRequest request)
         {
-            if (m_registry.FindRequest(request.ZPINNFLGR?.MessageData?.AppData?.Документ?.ИдПакетЗапрос) != null)
-                throw new FaultException("Операция не поддерживается стендом.");
+            var package = m_registry.FindPackage(request.ZPINNFLGR?.MessageData?.AppData?.Документ?.ИдПакетЗапрос);
+            object item;
+            if (package == null) item = new OTINNFLGRMessageDataAppDataNoreturn { КодОбр = "91" };
+            else if ((bool?)package.Attribute("processed") == false) item = new OTINNFLGRMessageDataAppDataNoreturn { КодОбр = "92" };
+            else item = new Документ3 { Ответ = m_registry.PackagePersons(package).Select(p => new ДокументОтвет { ИННФЛ = (string)p.Attribute("inn") }).ToArray() };
             return new getINNFLGRResponse
             {
                 OTINNFLGR = new OTINNFLGR
                 {
-                    MessageData = new OTINNFLGRMessageData { AppData = new OTINNFLGRMessageDataAppData { Item = new OTINNFLGRMessageDataAppDataNoreturn { КодОбр = "91" } } }
+                    MessageData = new OTINNFLGRMessageData { AppData = new OTINNFLGRMessageDataAppData { Item = item } }
                 }
             };
         }

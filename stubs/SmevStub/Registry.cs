@@ -57,6 +57,24 @@ namespace SmevStub
         }
 
         /// <summary>
+        /// A group INN package by its id, null when it is not in the file.
+        /// </summary>
+        public XElement FindPackage(string id)
+        {
+            return string.IsNullOrEmpty(id) ? null : m_document.Root.Elements("package").FirstOrDefault(p => Same(p, "id", id));
+        }
+
+        /// <summary>
+        /// The person records a package asked about, found by their identity document; a person not in the file is left out.
+        /// </summary>
+        public XElement[] PackagePersons(XElement package)
+        {
+            return package.Elements("asked")
+                .Select(a => m_document.Root.Elements("person").FirstOrDefault(p => Same(p, "docSeries", (string)a.Attribute("docSeries")) && Same(p, "docNumber", (string)a.Attribute("docNumber"))))
+                .Where(p => p != null).ToArray();
+        }
+
+        /// <summary>
         /// Stores what a request asked for and hands out its new id.
         /// </summary>
         public string StoreRequest(XElement request)

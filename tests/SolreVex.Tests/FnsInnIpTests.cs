@@ -41,7 +41,7 @@ namespace SolreVexTests
         }
 
         [Fact]
-        public void PersonNotInRegistryAndUnknownGroupPackage()
+        public void PersonNotInRegistryAndGroupPackages()
         {
             var single = Ask("ПЕТРОВА", "АННА", "СЕРГЕЕВНА", "01.06.1980", "46 02", "999999");
             Assert.Equal(MethodResultStatusType.CompletedNegative, single.MethodResultStatus);
@@ -51,6 +51,14 @@ namespace SolreVexTests
             var group = m_fasade.GroupInnIp.ExternalGetResponse(new GroupInnIpMethodResponseParameters { RequestId = Guid.NewGuid().ToString() });
             Assert.True(group.MethodResultStatus == MethodResultStatusType.CompletedNegative, group.MethodResultDescription);
             Assert.Equal("Сведения об ИНН не найдены", group.MethodResultDescription);
+
+            var answered = m_fasade.GroupInnIp.ExternalGetResponse(new GroupInnIpMethodResponseParameters { RequestId = "PKG-0001" });
+            Assert.True(answered.MethodResultStatus == MethodResultStatusType.CompletedPositive, answered.MethodResultDescription);
+            Assert.Equal("770100000011", answered.Inn);
+
+            var notReady = m_fasade.GroupInnIp.ExternalGetResponse(new GroupInnIpMethodResponseParameters { RequestId = "PKG-0002" });
+            Assert.Equal(MethodResultStatusType.NotReady, notReady.MethodResultStatus);
+            Assert.Equal("Ответ не готов", notReady.MethodResultDescription);
         }
     }
 }
