@@ -1,6 +1,7 @@
 #!/bin/bash
 # Imports the two TEST certificates (client and server, with their keys) into Mono's
-# CurrentUser and LocalMachine "My" stores. For this machine's tests and the stand-in only.
+# CurrentUser and LocalMachine "My" stores, and trusts the server's (CurrentUser "Trust"), as the
+# client checks the service certificate's chain. For this machine's tests and the stand-in only.
 set -e
 here="$(cd "$(dirname "$0")" && pwd)"
 tmp="$(mktemp -d)"
@@ -13,5 +14,6 @@ for name in client server; do
     certmgr -importKey -c $machine -p test My "$tmp/$name.pfx" > /dev/null
   done
 done
+certmgr -add -c Trust "$tmp/server.cer" > /dev/null
 rm -rf "$tmp"
 echo "test certificates imported"

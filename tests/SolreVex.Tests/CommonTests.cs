@@ -35,6 +35,20 @@ namespace SolreVexTests
             Assert.Equal(new[] { "ФНС", "ЕГРЮЛ", "ShortLegalPersonInfo" }, new[] { back.Departament, back.ServiceName, back.MethodName });
         }
 
+        public class WithXmlData
+        {
+            public XmlData Data { get; set; }
+            public string After { get; set; }
+        }
+
+        [Fact]
+        public void XmlDataRoundTripKeepsMarkupAndNextMember()
+        {
+            var back = XmlSerialization.Deserialize<WithXmlData>(XmlSerialization.Serialize(new WithXmlData { Data = new XmlData("<b>1</b>"), After = "next" }));
+            Assert.Equal("<b>1</b>", back.Data.Data);
+            Assert.Equal("next", back.After);
+        }
+
         [Fact]
         public void JsonSerializationOfObject()
         {
@@ -63,6 +77,13 @@ namespace SolreVexTests
             Assert.Equal(new DateTime(2024, 5, 6, 10, 20, 31), result.SmevDate);
             Assert.Equal("req-42", result.OriginRequestIdRef);
             Assert.Equal(ClientSerial, result.IncomingCertificates.Single().SerialNumber);
+
+            var prefixed = new MethodResult();
+            DecodeSoapXml.DecodeIncominSoapXml("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><r xmlns=\"urn:r\">" +
+                "<smev:Message xmlns:smev=\"http://smev.gosuslugi.ru/rev120315\"><smev:Date>2024-05-06T10:20:31</smev:Date><smev:OriginRequestIdRef>req-43</smev:OriginRequestIdRef></smev:Message>" +
+                "</r></s:Body></s:Envelope>", prefixed);
+            Assert.Equal(new DateTime(2024, 5, 6, 10, 20, 31), prefixed.SmevDate);
+            Assert.Equal("req-43", prefixed.OriginRequestIdRef);
         }
 
         [Fact]

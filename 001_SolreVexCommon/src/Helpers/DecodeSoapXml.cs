@@ -142,12 +142,14 @@ namespace SolreVex.Common.Helpers
         /// <param name="result">Результат вызова внешнего метода.</param>
         private static void DecodeSmevMessage(XmlDocument document, MethodResult result)
         {
-            // First an exact tag-name lookup in any namespace, then the rev111111 Message; only
-            // the first match is read.
+            // First an exact tag-name lookup in any namespace, then the rev111111 Message, then
+            // the rev120315 one; only the first match is read.
             var xNodesSmevMessage = document.GetElementsByTagName(NodeMessage);
             if (xNodesSmevMessage.Count <= 0)
             {
                 var xNodesSmevMessage1 = document.GetElementsByTagName(NodeMessage, NamespaceSmev);
+                if (xNodesSmevMessage1.Count <= 0)
+                    xNodesSmevMessage1 = document.GetElementsByTagName(NodeMessage, NamespaceSmev3);
                 if (xNodesSmevMessage1.Count <= 0)
                     return;
                 xNodesSmevMessage = xNodesSmevMessage1;

@@ -55,12 +55,11 @@ namespace SolreVex.Common.Helpers
         }
 
         /// <summary>
-        /// ReadString returns only text content, so element markup written by WriteXml does not
-        /// come back unchanged.
+        /// Reads back the markup that WriteXml wrote and moves past the wrapper's end tag.
         /// </summary>
         public void ReadXml(XmlReader reader)
         {
-            Data = reader.ReadString();
+            Data = reader.ReadInnerXml();
         }
 
         public void WriteXml(XmlWriter writer)

@@ -261,9 +261,9 @@ namespace SolreVex.Common.Service.Realization
 
             client.ClientCredentials.ServiceCertificate.DefaultCertificate = serviceCertificate;
 
-            client.ClientCredentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.None;
+            client.ClientCredentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.ChainTrust;
 
-            client.ClientCredentials.ServiceCertificate.Authentication.RevocationMode = X509RevocationMode.NoCheck;
+            client.ClientCredentials.ServiceCertificate.Authentication.RevocationMode = X509RevocationMode.Online;
 
             client.ChannelFactory.Endpoint.Contract.ProtectionLevel = System.Net.Security.ProtectionLevel.Sign;
 

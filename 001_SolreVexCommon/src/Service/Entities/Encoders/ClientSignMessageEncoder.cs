@@ -101,9 +101,8 @@ namespace SolreVex.Common.Service.Entities.Encoders
         public override ArraySegment<byte> WriteMessage(Message message, int maxMessageSize, BufferManager bufferManager, int messageOffset)
         {
             ArraySegment<byte> buf = this.m_innerEncoder.WriteMessage(message, maxMessageSize, bufferManager, messageOffset);
-            // The whole rented array is decoded, not just the segment, so trailing zero padding
-            // from the buffer manager is stripped next.
-            string body = Encoding.UTF8.GetString(buf.Array);
+            // Only the segment the inner encoder wrote is decoded, not the rest of the rented array.
+            string body = Encoding.UTF8.GetString(buf.Array, buf.Offset, buf.Count);
             body = body.Trim(new[] {'\0'});
             var autoEvent = new AutoResetEvent(false);
             // The message is keyed by the current message id, so a second encode with the same id
