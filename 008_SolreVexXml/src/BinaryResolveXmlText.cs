@@ -70,12 +70,12 @@ namespace SolreVex.Xml
 
         /// <summary>
         /// Rules after trimming: the length is a multiple of 4, only Base64 alphabet characters,
-        /// and at most three '='. An empty string passes.
+        /// and at most two '='. An empty string passes.
         /// </summary>
         public static bool IsBase64String(string s)
         {
             s = s.Trim();
-            return (s.Length % 4 == 0) && Regex.IsMatch(s, @"^[a-zA-Z0-9\+/]*={0,3}$", RegexOptions.None);
+            return (s.Length % 4 == 0) && Regex.IsMatch(s, @"^[a-zA-Z0-9\+/]*={0,2}$", RegexOptions.None);
         }
 
         /// <summary>

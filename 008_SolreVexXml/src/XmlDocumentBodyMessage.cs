@@ -27,8 +27,8 @@ namespace SolreVex.Xml
 
         protected override void OnWriteBodyContents(XmlDictionaryWriter writer)
         {
-            // Writes every child of the document, including a declaration node if there is one.
-            _body.WriteTo(writer);
+            // Only the root element goes into the body, without an XML declaration.
+            _body.DocumentElement.WriteTo(writer);
         }
 
         public override MessageHeaders Headers

@@ -47,12 +47,14 @@ namespace SolreVexTests
         public void NormalizesElementTheSmevWay()
         {
             Assert.Equal(Normalized, Normalize(Load(Source)));
+            Assert.Equal("<r>a &lt; b, c</r>", Normalize(Load("<r><![CDATA[a < b]]>, c</r>")));
         }
 
         [Fact]
         public void StreamInputGivesSameOutputAndOnlyStreamIsOutput()
         {
             Assert.Equal(Normalized, Normalize(new MemoryStream(Encoding.UTF8.GetBytes(Source))));
+            Assert.Equal(Normalized, Normalize(Load(Source).OwnerDocument));
 
             var transform = new XmlDsigSmevNormalizationTransform();
             transform.LoadInput(Load(Source));

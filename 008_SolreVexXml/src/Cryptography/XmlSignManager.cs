@@ -22,7 +22,7 @@ namespace SolreVex.Xml.Cryptography
         private readonly string _signatureAlgorithm;
         private readonly string _digestAlgorithm;
         private readonly string _canonicalizationAlgorithm;
-        private TransformChain _transformChain;
+        private TransformChain _transformChain = new TransformChain();
 
         #endregion Fields 
 
@@ -302,7 +302,7 @@ namespace SolreVex.Xml.Cryptography
                 if (uriAttr != null)
                 {
                     string dataNodeId = uriAttr.Value.TrimStart('#');
-                    string xpathToDataNode = "//*[@Id = " + ToXPathLiteral(dataNodeId) + "]";
+                    string xpathToDataNode = "//*[@*[local-name() = 'Id'] = " + ToXPathLiteral(dataNodeId) + "]";
                     XmlNodeList nodeList = messageDocument.SelectNodes(xpathToDataNode);
                     if (nodeList != null && (nodeList.Count == 1))
                     {

@@ -56,7 +56,8 @@ namespace SolreVex.Xml.Cryptography.Xml
             {
                 foreach (XmlNode childNode in ChildNodes)
                 {
-                    var normalNode = childNode as INormalizedNode;
+                    // A CDATA section is written as escaped text.
+                    var normalNode = (childNode.NodeType == XmlNodeType.CDATA ? OwnerDocument.CreateTextNode(childNode.Value) : childNode) as INormalizedNode;
                     if (normalNode != null)
                     {
                         normalNode.WriteText(writer, nsContext);

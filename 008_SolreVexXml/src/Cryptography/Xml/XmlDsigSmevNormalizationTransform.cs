@@ -46,15 +46,15 @@ namespace SolreVex.Xml.Cryptography.Xml
 
 
         /// <summary>
-        /// Only XmlNode and Stream are handled. Any other input type leaves the previous source in
-        /// place.
+        /// Only XmlNode and Stream are handled; a whole document is read from its root element. Any
+        /// other input type leaves the previous source in place.
         /// </summary>
         public override void LoadInput(object obj)
         {
             var xmlNode = obj as XmlNode;
             if (xmlNode != null)
             {
-                _sourceNode = xmlNode;
+                _sourceNode = (xmlNode as XmlDocument)?.DocumentElement ?? xmlNode;
             }
 
             var stream = obj as Stream;
