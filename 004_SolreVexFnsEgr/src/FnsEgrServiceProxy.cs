@@ -667,8 +667,8 @@ namespace SolreVex.FnsEgr
                     postPerson.LastName = documentPostPerson.ФИО.Фамилия;
                     postPerson.Inn = documentPostPerson.ИННФЛ;
                     postPerson.Ogrn = documentPostPerson.ОГРНИП;
-                    postPerson.PostReferenceCode = documentPostPerson.НаимВидДолжн; 
-                    postPerson.PostReferenceName = documentPostPerson.ВидДолжн;
+                    postPerson.PostReferenceCode = documentPostPerson.ВидДолжн; 
+                    postPerson.PostReferenceName = documentPostPerson.НаимВидДолжн;
                     postPerson.PostName = documentPostPerson.НаимДолжн;
                     
                     post.PostIndividualPersons.Add(postPerson);

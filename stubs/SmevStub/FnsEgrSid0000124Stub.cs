@@ -128,7 +128,7 @@ namespace SmevStub
                 СвУчетНО = new ДокументОтветСвЮЛСвУчетНО { ИНН = (string)o.Attribute("inn"), КПП = (string)o.Attribute("kpp"), ДатаПостУч = (DateTime)o.Attribute("taxRegDate"), СвНО = TaxOffice<ДокументОтветСвЮЛСвУчетНОСвНО>(o) },
                 СвУправлДеят = new ДокументОтветСвЮЛСвУправлДеят
                 {
-                    СведДолжнФЛ = o.Elements("manager").Select(m => new ДокументОтветСвЮЛСвУправлДеятСведДолжнФЛ { ФИО = Names<ФИОТип>(m), ИННФЛ = (string)m.Attribute("inn"), НаимДолжн = (string)m.Attribute("position") }).ToArray()
+                    СведДолжнФЛ = o.Elements("manager").Select(m => new ДокументОтветСвЮЛСвУправлДеятСведДолжнФЛ { ФИО = Names<ФИОТип>(m), ИННФЛ = (string)m.Attribute("inn"), ВидДолжн = (string)m.Attribute("postKind"), НаимВидДолжн = (string)m.Attribute("postKindName"), НаимДолжн = (string)m.Attribute("position") }).ToArray()
                 },
                 ОГРН = (string)o.Attribute("ogrn"),
                 ДатаОГРН = (DateTime)o.Attribute("regDate"),
@@ -169,8 +169,15 @@ namespace SmevStub
                     {
                         ФИО = Names<ФИОТип1>(f),
                         ИННФЛ = (string)f.Attribute("inn"),
-                        ДоляУстКап = new ДоляУстКапТип { НоминСтоим = (decimal)f.Attribute("share"), ПрЗалог = ДоляУстКапТипПрЗалог.Item2 }
-                    }).ToArray()
+                        ДоляУстКап = Share(f)
+                    }).ToArray(),
+                    УчрЮЛИн = o.Elements("foreignFounder").Select(f => new ДокументСвЮЛСвУчредитУчрЮЛИн
+                    {
+                        НаимЮЛПолн = (string)f.Attribute("name"),
+                        СвРегИн = new ДокументСвЮЛСвУчредитУчрЮЛИнСвРегИн { ОКСМ = (string)f.Attribute("countryCode"), НаимСтран = (string)f.Attribute("country"), РегНомер = (string)f.Attribute("regNumber"), ДатаРег = (DateTime)f.Attribute("regDate") },
+                        ДоляУстКап = Share(f)
+                    }).ToArray(),
+                    УчрВлПИФ = o.Elements("fundFounder").Select(f => new ДокументСвЮЛСвУчредитУчрВлПИФ { НаимПИФ = (string)f.Attribute("name"), ДоляУстКап = Share(f) }).ToArray()
                 },
                 СвОКВЭД = new[] { new ДокументСвЮЛСвОКВЭД { КодОКВЭД = (string)o.Attribute("okved"), ПрОснДоп = ДокументСвЮЛСвОКВЭДПрОснДоп.Item1 } },
                 ДатаВып = DateTime.Today,
@@ -178,6 +185,14 @@ namespace SmevStub
                 ДатаОГРН = (DateTime)o.Attribute("regDate"),
                 ИНН = (string)o.Attribute("inn")
             };
+        }
+
+        /// <summary>
+        /// A founder's share of the capital; a founder without a share in the file has no share block.
+        /// </summary>
+        private static ДоляУстКапТип Share(XElement founder)
+        {
+            return founder.Attribute("share") == null ? null : new ДоляУстКапТип { НоминСтоим = (decimal)founder.Attribute("share"), ПрЗалог = ДоляУстКапТипПрЗалог.Item2 };
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace SmevStub
                 СведУчетНО = new ДокументОтветСвЮЛСведУчетНО { ДатаПостУч = (DateTime)o.Attribute("taxRegDate"), СвНО = TaxOffice<ДокументОтветСвЮЛСведУчетНОСвНО>(o) },
                 СведУправлДеят = new ДокументОтветСвЮЛСведУправлДеят
                 {
-                    СведДолжнФЛ = o.Elements("manager").Select(m => new ДокументОтветСвЮЛСведУправлДеятСведДолжнФЛ { ФИО = Names<ФИОТип>(m), ИННФЛ = (string)m.Attribute("inn"), НаимДолжн = (string)m.Attribute("position") }).ToArray()
+                    СведДолжнФЛ = o.Elements("manager").Select(m => new ДокументОтветСвЮЛСведУправлДеятСведДолжнФЛ { ФИО = Names<ФИОТип>(m), ИННФЛ = (string)m.Attribute("inn"), ВидДолжн = (string)m.Attribute("postKind"), НаимВидДолжн = (string)m.Attribute("postKindName"), НаимДолжн = (string)m.Attribute("position") }).ToArray()
                 },
                 ОГРН = (string)o.Attribute("ogrn"),
                 ДатаОГРН = (DateTime)o.Attribute("regDate"),

@@ -71,6 +71,8 @@ namespace SolreVexTests
             Assert.Equal("10", byInn.LegalPerson.Address.Apartment);
             Assert.Equal("7701", byInn.LegalPerson.TaxRegistration.RegistratorCode);
             Assert.Equal("ГЕНЕРАЛЬНЫЙ ДИРЕКТОР", byInn.LegalPerson.ManagePerson.PostIndividualPersons[0].PostName);
+            Assert.Equal("02", byInn.LegalPerson.ManagePerson.PostIndividualPersons[0].PostReferenceCode);
+            Assert.Equal("Руководитель юридического лица", byInn.LegalPerson.ManagePerson.PostIndividualPersons[0].PostReferenceName);
 
             var byOgrn = ShortUl(2, "1035000000022");
             Positive(byOgrn);
@@ -109,6 +111,10 @@ namespace SolreVexTests
             Assert.Equal(2, person.FoundersInfo.IndividualPersonFunders.Count);
             Assert.Equal("СИДОРОВ", person.FoundersInfo.IndividualPersonFunders[1].LastName);
             Assert.Equal(250000m, person.FoundersInfo.IndividualPersonFunders[1].LegalCapitalShare.NominalCost);
+            Assert.Equal("КИПР", person.FoundersInfo.ForeignLegalPersonFunders[0].Registration.Country);
+            Assert.Null(person.FoundersInfo.ForeignLegalPersonFunders[0].LegalCapitalShare);
+            Assert.Equal("ЗАКРЫТЫЙ ПАЕВОЙ ИНВЕСТИЦИОННЫЙ ФОНД \"ТЕСТОВЫЙ\"", person.FoundersInfo.UnitFundFunders[0].Name);
+            Assert.Null(person.FoundersInfo.UnitFundFunders[0].LegalCapitalShare);
             Assert.Equal(LegalCapitalType.LegalCapital, person.LegalCapital.Type);
             Assert.Equal(500000m, person.LegalCapital.Amount);
             Assert.Equal("25.11", person.OkvedItems[0].Code);

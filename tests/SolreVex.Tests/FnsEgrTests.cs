@@ -59,6 +59,8 @@ namespace SolreVexTests
             Assert.Equal("Г МОСКВА", byInn.LegalPerson.Address.City);
             Assert.Equal("7701", byInn.LegalPerson.TaxRegistration.RegistratorCode);
             Assert.Equal("ИВАНОВ", byInn.LegalPerson.ManagePerson.PostIndividualPersons[0].LastName);
+            Assert.Equal("02", byInn.LegalPerson.ManagePerson.PostIndividualPersons[0].PostReferenceCode);
+            Assert.Equal("Руководитель юридического лица", byInn.LegalPerson.ManagePerson.PostIndividualPersons[0].PostReferenceName);
 
             var byOgrn = ShortUl(IdentifierType.Ogrn, "1035000000022");
             Assert.Equal(MethodResultStatusType.CompletedPositive, byOgrn.MethodResultStatus);

@@ -7,6 +7,7 @@ namespace SolreVex.FnsEgrSID0000124.FnsEgrService
     public interface FNSPubEGRService_24Port
     {
         [OperationContract(Action = "SendShortULRequest", ReplyAction = "*")]
+        [FaultContract(typeof(SendShortULRequestFault), Action = "SendShortULRequest", Name = "SendShortULRequestFault")]
         [XmlSerializerFormat(SupportFaults = true)]
         SendShortULRequestResponse SendShortULRequest(SendShortULRequestRequest request);
 
@@ -236,6 +237,12 @@ namespace SolreVex.FnsEgrSID0000124.FnsEgrService
 
     [XmlType(AnonymousType = true, Namespace = "http://ws.unisoft/")]
     public class GetShortFLResponseFault
+    {
+        [XmlElement(Namespace = "http://ws.unisoft/EGRNXX/Error", Order = 0)] public Документ10 Документ { get; set; }
+    }
+
+    [XmlType(AnonymousType = true, Namespace = "http://ws.unisoft/")]
+    public class SendShortULRequestFault
     {
         [XmlElement(Namespace = "http://ws.unisoft/EGRNXX/Error", Order = 0)] public Документ10 Документ { get; set; }
     }

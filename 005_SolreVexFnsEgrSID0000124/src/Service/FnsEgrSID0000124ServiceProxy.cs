@@ -394,7 +394,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     serviceResponse = client.SendShortULRequest(serviceRequest);
                 }
             }
-            catch (FaultException<GetShortFLResponseFault> ex)
+            catch (FaultException<SendShortULRequestFault> ex)
             {
                 var result = new AsyncRequestResult();
                 FillMethodResultByErrorCode(result, ex.Detail.Документ.КодОбр.ToString(), ex.Detail.Документ.Ошибка);
@@ -908,8 +908,8 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     person.LastName = sddlf.ФИО.Фамилия;
                     person.Inn = sddlf.ИННФЛ;
                     person.Ogrn = sddlf.ОГРНИП;
-                    person.PostReferenceCode = sddlf.НаимВидДолжн;
-                    person.PostReferenceName = sddlf.ВидДолжн;
+                    person.PostReferenceCode = sddlf.ВидДолжн;
+                    person.PostReferenceName = sddlf.НаимВидДолжн;
                     person.PostName = sddlf.НаимДолжн;
 
                     managePersonInfo.PostIndividualPersons.Add(person);
@@ -1324,7 +1324,10 @@ namespace SolreVex.FnsEgrSID0000124.Service
                             RegistratorName = item.СвРегИн.НаимРегОрг
                         };
                     }
-                    funder.LegalCapitalShare = GetFounderShare(item.ДоляУстКап);
+                    if (item.ДоляУстКап != null)
+                    {
+                        funder.LegalCapitalShare = GetFounderShare(item.ДоляУстКап);
+                    }
 
                     result.ForeignLegalPersonFunders.Add(funder);
                 }
@@ -1412,7 +1415,10 @@ namespace SolreVex.FnsEgrSID0000124.Service
                             Ogrn = item.СвУпрКомпДовер.ОГРН
                         };
                     }
-                    funder.LegalCapitalShare = GetFounderShare(item.ДоляУстКап);
+                    if (item.ДоляУстКап != null)
+                    {
+                        funder.LegalCapitalShare = GetFounderShare(item.ДоляУстКап);
+                    }
 
                     result.UnitFundFunders.Add(funder);
                 }
