@@ -63,9 +63,7 @@ namespace SolreVex.Xml
             var currentXPath = GetParentXPath();
             // Matching is exact string equality, so paths must be absolute, with no predicates,
             // e.g. "/types:A/types:B".
-            var result = _xPaths.Any((xPath) => currentXPath == xPath);
-
-            return result;
+            return _xPaths.Any((xPath) => currentXPath == xPath);
         }
 
         /// <summary>

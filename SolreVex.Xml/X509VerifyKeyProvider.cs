@@ -14,8 +14,7 @@ namespace SolreVex.Xml
 		public virtual X509AsymmetricSecurityKey CreateX509Key(
 			X509Certificate2 certificate)
 		{
-			var x509AsymmetricSecurityKey = new X509AsymmetricSecurityKey(certificate);
-			return x509AsymmetricSecurityKey;
+			return new X509AsymmetricSecurityKey(certificate);
 		}
 	}
 }

@@ -199,10 +199,7 @@ namespace SolreVex.Xml.Cryptography
             stream.Position = 0;
             //Хэширование
             HashAlgorithm hashAlgorithmObject = GetHashAlgorithmObject(digestAlgorithm);
-            {
-                byte[] dataElementHash = hashAlgorithmObject.ComputeHash(stream);
-                return dataElementHash;
-            }
+            return hashAlgorithmObject.ComputeHash(stream);
         }
 
         private byte[] GetSignedInfoElementHash(XmlElement signedInfoElement, Transform c14NTransform, string digestAlgorithm)
@@ -226,8 +223,7 @@ namespace SolreVex.Xml.Cryptography
             stream.Position = 0;
             //Хэширование
             HashAlgorithm hashAlgorithmObject = GetHashAlgorithmObject(digestAlgorithm);
-            byte[] signedInfoElementHash = hashAlgorithmObject.ComputeHash(stream);
-            return signedInfoElementHash;
+            return hashAlgorithmObject.ComputeHash(stream);
         }
 
         private HashAlgorithm GetHashAlgorithmObject(string digestAlgorithm)
@@ -357,8 +353,7 @@ namespace SolreVex.Xml.Cryptography
             {
                 throw new CryptographicException("Не найден элемент 'DigestValue'.");
             }
-            byte[] ethalonDigest = Convert.FromBase64String(digestValueElement.InnerText);
-            return ethalonDigest;
+            return Convert.FromBase64String(digestValueElement.InnerText);
         }
 
         private static string GetDigestAlgorithm(XmlElement referenceElement, XmlNamespaceManager namespaceManager)
@@ -369,8 +364,7 @@ namespace SolreVex.Xml.Cryptography
             {
                 throw new CryptographicException("Не найден атрибут 'Algorithm' элемента 'DigestMethod'.");
             }
-            string algorithm = digestAlgorithm.Value;
-            return algorithm;
+            return digestAlgorithm.Value;
         }
 
         private static TransformChain BuildTransformChain(XmlElement reference, XmlNamespaceManager namespaceManager)
@@ -382,8 +376,7 @@ namespace SolreVex.Xml.Cryptography
                 var algorithmAttribute = transformNode.Attributes["Algorithm"];
                 if (algorithmAttribute != null)
                 {
-                    var transform = (Transform)CryptoConfig.CreateFromName(algorithmAttribute.Value);
-                    transformChain.Add(transform);
+                    transformChain.Add((Transform)CryptoConfig.CreateFromName(algorithmAttribute.Value));
                 }
                 else
                 {
@@ -395,10 +388,8 @@ namespace SolreVex.Xml.Cryptography
 
         private static X509Certificate2 GetCertificateForSign(X509AsymmetricSecurityKey signingKey)
         {
-            var type = typeof(X509AsymmetricSecurityKey);
-            var fieldInfo = type.GetField("certificate", BindingFlags.Instance | BindingFlags.NonPublic);
-            var cert = (X509Certificate2)fieldInfo.GetValue(signingKey);
-            return cert;
+            var fieldInfo = typeof(X509AsymmetricSecurityKey).GetField("certificate", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (X509Certificate2)fieldInfo.GetValue(signingKey);
         }
 
         // Согласно документации, KeyInfo/X509Data/node() может содержать либо Certificate либо IssuerName, либо SN. 
@@ -412,9 +403,7 @@ namespace SolreVex.Xml.Cryptography
             }
             KeyInfoX509Data x509Data = new KeyInfoX509Data();
             x509Data.LoadXml(firstChild);
-            X509Certificate2 signCertificate = x509Data.Certificates[0] as X509Certificate2;
-
-            return signCertificate;
+            return x509Data.Certificates[0] as X509Certificate2;
         }
 
         #endregion Methods 

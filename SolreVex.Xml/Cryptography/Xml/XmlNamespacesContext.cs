@@ -66,8 +66,7 @@ namespace SolreVex.Xml.Cryptography.Xml
 
         private bool HasNamespaceInContext(string namespaceUri)
         {
-            var hasInContext = _namespaces.Any(n => n != null && n.NamespaceUri == namespaceUri);
-            return hasInContext;
+            return _namespaces.Any(n => n != null && n.NamespaceUri == namespaceUri);
         }
 
         private class NamespaceInfo

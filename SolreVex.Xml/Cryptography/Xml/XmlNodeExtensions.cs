@@ -20,9 +20,7 @@ namespace SolreVex.Xml.Cryptography.Xml
 
             TextReader textReader = new StreamReader(memoryStream, writer.Encoding);
 
-            var result = textReader.ReadToEnd();
-
-            writer.WriteString(result);
+            writer.WriteString(textReader.ReadToEnd());
         }
     }
 }
