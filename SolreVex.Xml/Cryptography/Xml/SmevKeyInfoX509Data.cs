@@ -21,13 +21,13 @@ namespace SolreVex.Xml.Cryptography.Xml
             get
             {
                 //'m_certificates' is internal field
-                var certificates = typeof (KeyInfoX509Data).GetField("m_certificates", BindingFlags.NonPublic | BindingFlags.Instance);
-                var certificatesValue = (ArrayList) certificates.GetValue(this);
+                var certificatesField = typeof (KeyInfoX509Data).GetField("m_certificates", BindingFlags.NonPublic | BindingFlags.Instance);
+                var certificatesValue = (ArrayList) certificatesField.GetValue(this);
 
                 if (certificatesValue == null)
                 {
                     certificatesValue = new ArrayList();
-                    certificates.SetValue(this, certificatesValue);
+                    certificatesField.SetValue(this, certificatesValue);
                 }
                 return certificatesValue;
             }

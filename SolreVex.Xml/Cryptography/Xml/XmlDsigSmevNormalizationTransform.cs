@@ -77,12 +77,12 @@ namespace SolreVex.Xml.Cryptography.Xml
             var doc = new NormalXmlDocument();
             var importedNode = doc.ImportNode(_sourceNode, true);
             doc.AppendChild(importedNode);
-            var canonicalStreamStream = new MemoryStream();
-            doc.WriteNormalized(new NormalTextWriter(Encoding.UTF8, canonicalStreamStream));
+            var canonicalStream = new MemoryStream();
+            doc.WriteNormalized(new NormalTextWriter(Encoding.UTF8, canonicalStream));
 
             // Rewound so the caller reads from the first byte.
-            canonicalStreamStream.Position = 0;
-            return canonicalStreamStream;
+            canonicalStream.Position = 0;
+            return canonicalStream;
         }
 
         /// <summary>
