@@ -34,7 +34,7 @@ namespace SolreVex.FnsInnIp.Methods
         {
             // The cast assumes the method was built with a FnsInnIpServiceProxy, which the
             // constructor's parameter type guarantees.
-            return ((FnsInnIpServiceProxy)(object)Service).ResponseGroupIndividualPersonInn(request.RequestId);
+            return ((FnsInnIpServiceProxy)Service).ResponseGroupIndividualPersonInn(request.RequestId);
         }
     }
 }
