@@ -193,7 +193,7 @@ namespace SolreVex.FnsInnIp.Service
         {
             // The header is rebuilt per request, so Date is the local time at the moment of
             // sending.
-            MessageType result = new MessageType()
+            return new MessageType()
             {
                 Date = DateTime.Now,
                 TypeCode = TypeCodeType.GSRV,
@@ -203,7 +203,6 @@ namespace SolreVex.FnsInnIp.Service
                 Recipient = new orgExternalType() { Code = this.SmevServiceClientParameters.Recipient.Code, Name = SmevServiceClientParameters.Recipient.Name },
                 Sender = new orgExternalType() { Code = this.SmevServiceClientParameters.Sender.Code, Name = SmevServiceClientParameters.Sender.Name },
             };
-            return result;
         }
 
         #endregion
