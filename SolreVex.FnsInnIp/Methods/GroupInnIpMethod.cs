@@ -24,17 +24,17 @@ namespace SolreVex.FnsInnIp.Methods
             }
         }
 
-        protected override GroupInnIpMethodRequestResult InternalSendRequest(GroupInnIpMethodRequestParameters request)
+        protected override GroupInnIpMethodRequestResult InternalSendRequest(GroupInnIpMethodRequestParameters parameters)
         {
             // Throws on every call, so group queries cannot be started through this method.
             throw new NotSupportedException();
         }
 
-        protected override GroupInnIpMethodResponseResult InternalGetResponse(GroupInnIpMethodResponseParameters request)
+        protected override GroupInnIpMethodResponseResult InternalGetResponse(GroupInnIpMethodResponseParameters parameters)
         {
             // The cast assumes the method was built with a FnsInnIpServiceProxy, which the
             // constructor's parameter type guarantees.
-            return ((FnsInnIpServiceProxy)Service).ResponseGroupIndividualPersonInn(request.RequestId);
+            return ((FnsInnIpServiceProxy)Service).ResponseGroupIndividualPersonInn(parameters.RequestId);
         }
     }
 }
