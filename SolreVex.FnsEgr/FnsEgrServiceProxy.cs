@@ -88,7 +88,7 @@ namespace SolreVex.FnsEgr
         /// </summary>
         private TMessage GetSmevRequestData()
         {
-            var result = new TMessage
+            return new TMessage
             {
                 Date = DateTime.Now,
                 TypeCode = "2",
@@ -96,8 +96,6 @@ namespace SolreVex.FnsEgr
                 Recipient = new TOrgExternal { Code = this.SmevServiceClientParameters.Recipient.Code, Name = this.SmevServiceClientParameters.Recipient.Name },
                 Sender = new TOrgExternal { Code = this.SmevServiceClientParameters.Sender.Code, Name = this.SmevServiceClientParameters.Sender.Name }
             };
-
-            return result;
         }
 
         /// <summary>
@@ -363,13 +361,11 @@ namespace SolreVex.FnsEgr
                 throw new ApplicationException("Incorrect service response");
             }
 
-            var result = new AsyncRequestResult()
+            return new AsyncRequestResult()
             {
                 RequestId = response.MessageData.AppData.Документ.ИдДок,
                 MethodResultStatus = MethodResultStatusType.Accepted
             };
-
-            return result;
         }
 
         /// <summary>
@@ -418,13 +414,11 @@ namespace SolreVex.FnsEgr
                 throw new ApplicationException("Incorrect service response");
             }
 
-            var result = new AsyncRequestResult()
+            return new AsyncRequestResult()
             {
                 RequestId = response.MessageData.AppData.Документ.ИдДок,
                 MethodResultStatus = MethodResultStatusType.Accepted
             };
-
-            return result;
         }
 
         /// <summary>
@@ -790,13 +784,11 @@ namespace SolreVex.FnsEgr
                 // response array afterwards. Primary is true only for Item1.
                 fullLegalPeson.FullLegalPerson.OkvedItems = response.СвОКВЭД.Select(item =>
                 {
-                       Okved okved = new Okved()
+                       return new Okved()
                        {
                            Primary = item.ПрОснДоп == ДокументСвЮЛСвОКВЭДПрОснДоп.Item1,
                            Code = item.КодОКВЭД
                        };
-
-                       return okved;
                 }).ToList();
             }
 
@@ -1335,13 +1327,11 @@ namespace SolreVex.FnsEgr
             {
                 result.FullIndividualPerson.OkvedItems = response.СвОКВЭД.Select(item =>
                 {
-                       Okved okved = new Okved()
+                       return new Okved()
                        {
                            Primary = item.ПрОснДоп == ДокументСвИПСвОКВЭДПрОснДоп.Item1,
                            Code = item.КодОКВЭД
                        };
-
-                       return okved;
                 }).ToList();
             }
 
