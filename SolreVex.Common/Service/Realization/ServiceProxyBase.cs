@@ -181,7 +181,7 @@ namespace SolreVex.Common.Service.Realization
                         ReferenceStyle = SecurityTokenReferenceStyle.Internal
                     };
 
-            var asymmetricSecurityBindingElement = new AsymmetricSecurityBindingElement((SecurityTokenParameters)recipientParameters, (SecurityTokenParameters)initiatorParameters)
+            var asymmetricSecurityBindingElement = new AsymmetricSecurityBindingElement(recipientParameters, initiatorParameters)
                                                        {
 
                                 /* SMEV specific settings. */
