@@ -74,19 +74,19 @@ namespace SolreVex.Common.Helpers
             var reg = new Regex(code + "=(.*?)" + Environment.NewLine, RegexOptions.IgnoreCase);
             // The pattern relies on the multi-line form, where each attribute ends with a line break, to
             // find the end of a value. Only the first match counts.
-            string str = name.Format(true);
-            Match match = reg.Match(str);
-            string newStr = match.Success ? match.Value.Replace(code + "=", string.Empty).Replace(Environment.NewLine, string.Empty) : string.Empty;
+            string formattedName = name.Format(true);
+            Match match = reg.Match(formattedName);
+            string value = match.Success ? match.Value.Replace(code + "=", string.Empty).Replace(Environment.NewLine, string.Empty) : string.Empty;
 
             // пустую строку или незаполненные параметры не добавляем
-            if (newStr == string.Empty || newStr == "0")
+            if (value == string.Empty || value == "0")
             {
                 return;
             }
 
             // The separator is added only after the first non-empty value, so a missing CN leaves
             // no leading comma.
-            result += result == string.Empty ? newStr : ", " + newStr;
+            result += result == string.Empty ? value : ", " + value;
         }
 
         /// <summary>
