@@ -41,23 +41,22 @@ namespace SolreVex.Common.Service.Entities.MessageInspector
                 document.Load(reader);
 
                 var elementsByTagName = document.GetElementsByTagName("AppData");
-                var xmlElement = elementsByTagName.Item(0) as XmlElement;
+                var appData = elementsByTagName.Item(0) as XmlElement;
                 // With no AppData element the request is rebuilt unsigned from the buffer, since
                 // the original has already been consumed.
-                if (xmlElement == null)
+                if (appData == null)
                 {
                     request = buffer.CreateMessage();
                     return null;
                 }
-                XmlElement root = xmlElement;
 
                 // The Id attribute lets the reference "#_AppData" find the element; it must match
                 // the Uri below.
                 XmlAttribute attr = document.CreateAttribute("Id");
                 attr.Value = "_AppData";
-                root.Attributes.Append(attr);
+                appData.Attributes.Append(attr);
 
-                SignedXml signedXml = new SignedXml(root);
+                SignedXml signedXml = new SignedXml(appData);
                 signedXml.SigningKey = Certificate.PrivateKey;
                 signedXml.SignedInfo.CanonicalizationMethod = "http://www.w3.org/2001/10/xml-exc-c14n#";
                 signedXml.SignedInfo.SignatureMethod = "http://www.w3.org/2001/04/xmldsig-more#gostr34102001-gostr3411";
@@ -80,7 +79,7 @@ namespace SolreVex.Common.Service.Entities.MessageInspector
                 XmlElement xmlDigitalSignature = signedXml.GetXml();
 
                 // The signature is placed inside AppData, after the signed content.
-                root.AppendChild(document.ImportNode(xmlDigitalSignature, true));
+                appData.AppendChild(document.ImportNode(xmlDigitalSignature, true));
 
                 XmlNodeReader xnr = new XmlNodeReader(document);
 
