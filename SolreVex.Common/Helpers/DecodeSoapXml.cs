@@ -99,9 +99,8 @@ namespace SolreVex.Common.Helpers
             listSertificates.AddRange(listXValue);
             // Order is all tokens in document order, then X509Certificate values, e.g. 1 token and
             // 2 certificates give 3 entries; each text goes to the base64 decoder as is.
-            var sertificats = listSertificates.Select(node => new { base64 = node.InnerText }).Select(
+            return listSertificates.Select(node => new { base64 = node.InnerText }).Select(
                 node => DecodeX509Certificate.DecodeCertificateFromBase64(node.base64)).ToArray();
-            return sertificats;
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace SolreVex.Common.Helpers
         {
             // x509Certificate must not be null. Issuer and subject are reduced to a short
             // comma-separated line rather than the full distinguished name.
-            var cert = new CertificateInfo
+            return new CertificateInfo
                            {
                                SerialNumber = x509Certificate.SerialNumber,
                                NotBefore = x509Certificate.NotBefore,
@@ -32,8 +32,6 @@ namespace SolreVex.Common.Helpers
                                IssueName = DecodeX500DistinguishedName(x509Certificate.IssuerName),
                                SubjectName = DecodeX500DistinguishedName(x509Certificate.SubjectName)
                            };
-
-            return cert;
         }
 
         /// <summary>

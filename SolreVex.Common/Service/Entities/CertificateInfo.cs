@@ -49,7 +49,7 @@ namespace SolreVex.Common.Service.Entities
             // Every property is a string or a DateTime, so a member-wise copy gives a clone that
             // shares nothing mutable with the source. A property added to the class must also be
             // added here, or clones keep its default value.
-            var cert = new CertificateInfo
+            return new CertificateInfo
                            {
                                SerialNumber = SerialNumber,
                                IssueName = IssueName,
@@ -57,8 +57,6 @@ namespace SolreVex.Common.Service.Entities
                                NotBefore = NotBefore,
                                SubjectName = SubjectName
                            };
-
-            return cert;
         }
 
         #endregion
