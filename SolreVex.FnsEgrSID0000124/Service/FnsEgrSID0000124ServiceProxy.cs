@@ -515,7 +515,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     switch (response.Item)
                     {
                         case ДокументОтветСвЮЛ serviceResult:
-                            result = GetLegalPerson(response.Item as ДокументОтветСвЮЛ);
+                            result = GetLegalPerson(serviceResult);
                             result.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                             break;
                         case ДокументОтветКодОбр response1:
