@@ -324,8 +324,8 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     IndividualPersonResponseResult rslt;
                     switch (response.Item)
                     {
-                        case ДокументОтветСвИП response1:
-                            rslt = GetIndividualPerson(response1);
+                        case ДокументОтветСвИП personInfo:
+                            rslt = GetIndividualPerson(personInfo);
                             rslt.MethodResultStatus = MethodResultStatusType.CompletedPositive;
                             break;
                         case ДокументОтветКодОбр1 response1:
@@ -900,17 +900,17 @@ namespace SolreVex.FnsEgrSID0000124.Service
             if (managePerson.СведДолжнФЛ != null && managePerson.СведДолжнФЛ.Length != 0)
             {
                 managePersonInfo.PostIndividualPersons = new System.Collections.Generic.List<PostIndividualPerson>();
-                foreach (var sddlf in managePerson.СведДолжнФЛ)
+                foreach (var officer in managePerson.СведДолжнФЛ)
                 {
                     var person = new PostIndividualPerson();
-                    person.FirstName = sddlf.ФИО.Имя;
-                    person.MiddleName = sddlf.ФИО.Отчество;
-                    person.LastName = sddlf.ФИО.Фамилия;
-                    person.Inn = sddlf.ИННФЛ;
-                    person.Ogrn = sddlf.ОГРНИП;
-                    person.PostReferenceCode = sddlf.ВидДолжн;
-                    person.PostReferenceName = sddlf.НаимВидДолжн;
-                    person.PostName = sddlf.НаимДолжн;
+                    person.FirstName = officer.ФИО.Имя;
+                    person.MiddleName = officer.ФИО.Отчество;
+                    person.LastName = officer.ФИО.Фамилия;
+                    person.Inn = officer.ИННФЛ;
+                    person.Ogrn = officer.ОГРНИП;
+                    person.PostReferenceCode = officer.ВидДолжн;
+                    person.PostReferenceName = officer.НаимВидДолжн;
+                    person.PostName = officer.НаимДолжн;
 
                     managePersonInfo.PostIndividualPersons.Add(person);
                 }
@@ -1470,14 +1470,14 @@ namespace SolreVex.FnsEgrSID0000124.Service
             if (managePerson.СведДолжнФЛ != null)
             {
                 managePersonInfo.PostIndividualPersons = new System.Collections.Generic.List<PostIndividualPerson>();
-                foreach (var sddlf in managePerson.СведДолжнФЛ)
+                foreach (var officer in managePerson.СведДолжнФЛ)
                 {
                     var person = new PostIndividualPerson();
-                    person.FirstName = sddlf.ФИО.Имя;
-                    person.MiddleName = sddlf.ФИО.Отчество;
-                    person.LastName = sddlf.ФИО.Фамилия;
-                    person.Inn = sddlf.ИННФЛ;
-                    person.PostName = sddlf.НаимДолжн;
+                    person.FirstName = officer.ФИО.Имя;
+                    person.MiddleName = officer.ФИО.Отчество;
+                    person.LastName = officer.ФИО.Фамилия;
+                    person.Inn = officer.ИННФЛ;
+                    person.PostName = officer.НаимДолжн;
 
                     managePersonInfo.PostIndividualPersons.Add(person);
                 }
