@@ -928,11 +928,11 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     managePersonInfo.ForeignManageLegalPerson = legalPersonInfo;
                     break;
                 case ДокументОтветСвЮЛСвУправлДеятУпрОргРос russianPerson:
-                    var result = new ShortLegalPerson();
-                    result.Name = russianPerson.НаимЮЛПолн;
-                    result.Inn = russianPerson.ИНН;
-                    result.Ogrn = russianPerson.ОГРН;
-                    managePersonInfo.RussianManageLegalPerson = result;
+                    var russianLegalPerson = new ShortLegalPerson();
+                    russianLegalPerson.Name = russianPerson.НаимЮЛПолн;
+                    russianLegalPerson.Inn = russianPerson.ИНН;
+                    russianLegalPerson.Ogrn = russianPerson.ОГРН;
+                    managePersonInfo.RussianManageLegalPerson = russianLegalPerson;
                     break;
             }
 
@@ -1178,12 +1178,12 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 if (item.СвПризнНед != null)
                 {
                     record.DeactiveRecordInfo = new System.Collections.Generic.List<GrnRecordInfo>();
-                    foreach (var certificateItem in item.СвПризнНед)
+                    foreach (var invalidatingRecord in item.СвПризнНед)
                     {
                         record.DeactiveRecordInfo.Add(new GrnRecordInfo
                         {
-                            GrnDate = certificateItem.ДатаЗап,
-                            GrnNumber = certificateItem.ГРН
+                            GrnDate = invalidatingRecord.ДатаЗап,
+                            GrnNumber = invalidatingRecord.ГРН
                         });
                     }
                 }
@@ -1258,7 +1258,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 result.Successors = new System.Collections.Generic.List<SuccessorPerson>();
                 foreach (var item in succession.СвПреем)
                 {
-                    var predecessor = new SuccessorPerson
+                    var successor = new SuccessorPerson
                     {
                         Name = item.НаимЮЛПолн,
                         Inn = item.ИНН,
@@ -1266,10 +1266,10 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     };
                     if (item.СвВидПреем != null)
                     {
-                        predecessor.SuccessionCode = item.СвВидПреем.КодПреем;
-                        predecessor.SuccessionName = item.СвВидПреем.НаимПреем;
+                        successor.SuccessionCode = item.СвВидПреем.КодПреем;
+                        successor.SuccessionName = item.СвВидПреем.НаимПреем;
                     }
-                    result.Successors.Add(predecessor);
+                    result.Successors.Add(successor);
                 }
             }
             return result;
@@ -1707,12 +1707,12 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 if (item.СвПризнНед != null)
                 {
                     record.DeactiveRecordInfo = new System.Collections.Generic.List<GrnRecordInfo>();
-                    foreach (var certificateItem in item.СвПризнНед)
+                    foreach (var invalidatingRecord in item.СвПризнНед)
                     {
                         record.DeactiveRecordInfo.Add(new GrnRecordInfo
                         {
-                            GrnDate = certificateItem.ДатаЗап,
-                            GrnNumber = certificateItem.ГРНИП
+                            GrnDate = invalidatingRecord.ДатаЗап,
+                            GrnNumber = invalidatingRecord.ГРНИП
                         });
                     }
                 }
