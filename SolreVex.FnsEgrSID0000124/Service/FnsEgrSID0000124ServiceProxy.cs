@@ -113,7 +113,7 @@ namespace SolreVex.FnsEgrSID0000124.Service
         /// </summary>
         private MessageType GetSmevRequestData()
         {
-            var smevRequestMessage = new MessageType()
+            return new MessageType()
             {
                 Date = DateTime.Now,
                 TypeCode = TypeCodeType.GSRV,
@@ -134,7 +134,6 @@ namespace SolreVex.FnsEgrSID0000124.Service
                     Name = SmevServiceClientParameters.Sender.Name
                 }
             };
-            return smevRequestMessage;
         }
 
         #region FNS requests
@@ -587,12 +586,11 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 throw new ApplicationException("Incorrect service response");
             }
 
-            var result = new AsyncRequestResult
+            return new AsyncRequestResult
             {
                 RequestId = serviceResponse.MessageData.AppData.Документ.ИдЗапросФ,
                 MethodResultStatus = MethodResultStatusType.Accepted
             };
-            return result;
         }
 
         private AsyncRequestResult GetFullLegalPersonRequestThroughSmev(string fileNumber, PersonIdentification identification)
@@ -642,12 +640,11 @@ namespace SolreVex.FnsEgrSID0000124.Service
                 throw new ApplicationException("Incorrect service response");
             }
 
-            var result = new AsyncRequestResult
+            return new AsyncRequestResult
             {
                 RequestId = serviceResponse.MessageData.AppData.Документ.ИдЗапросФ,
                 MethodResultStatus = MethodResultStatusType.Accepted
             };
-            return result;
         }
 
         private FullPersonResponseResult GetFullIndividualPersonResponseThroughSmev(string requestId)
@@ -1428,13 +1425,11 @@ namespace SolreVex.FnsEgrSID0000124.Service
 
         private static CapitalShare GetFounderShare(ДоляУстКапТип shareDoc)
         {
-            var result = new CapitalShare
+            return new CapitalShare
             {
                 NominalCost = shareDoc.НоминСтоим,
                 Pledge = shareDoc.ПрЗалог == ДоляУстКапТипПрЗалог.Item1
             };
-
-            return result;
         }
 
         /// <summary>
