@@ -37,11 +37,11 @@ namespace SolreVex.Data
 
 		public int SaveElement(ServiceMethodDescription service, ServiceMethodHistory element)
 		{
-			var num = m_dataEngine.SaveElement(service, element);
+			var numElement = m_dataEngine.SaveElement(service, element);
 			// The engine numbers a clone, so the number is copied back to let the caller update
 			// this record later.
-			element.NumElement = num;
-			return num;
+			element.NumElement = numElement;
+			return numElement;
 		}
 
 		public void UpdateElement(ServiceMethodDescription service, ServiceMethodHistory element)
