@@ -147,14 +147,14 @@ namespace SolreVex.Fasade.Entities
         )
         {
             // Same pattern as headers, keyed by method name instead of service name.
-            var headers = m_sectionServiceParameters.SmevServiceParametersSection;
-            var header = new SmevServiceParametersElement
+            var parametersCollection = m_sectionServiceParameters.SmevServiceParametersSection;
+            var parametersElement = new SmevServiceParametersElement
             {
                 ServiceMethodName = serviceMethodName,
                 ServiceParameter = parameters
             };
             // Saving a method name that exists replaces its earlier parameter set.
-            headers.AddElement(header);
+            parametersCollection.AddElement(parametersElement);
             m_configuration.Save(ConfigurationSaveMode.Full);
         }
 
@@ -166,10 +166,10 @@ namespace SolreVex.Fasade.Entities
         public SmevServiceParametersElement GetSmevServiceParameters(string serviceMethodName)
         {
             // A missing method name throws rather than returning null.
-            var header = m_sectionServiceParameters.SmevServiceParametersSection[serviceMethodName];
-            if (header == null)
+            var parametersElement = m_sectionServiceParameters.SmevServiceParametersSection[serviceMethodName];
+            if (parametersElement == null)
                 throw new ApplicationException(string.Format("Блок настроек для метода сервиса с кодом \"{0}\" не найден в файле конфигурации.", serviceMethodName));
-            return header;
+            return parametersElement;
         }
     }
 }
