@@ -66,8 +66,7 @@ namespace SolreVex.Fasade.Services
                 // leaves its parameters in the log.
                 Logger.Instance.Info("FnsEgrService.GetShortUlInfo", shortPersonInfoParameters);
 
-                var result = ShortLegalPersonInfoMethod.ExternalRun(shortPersonInfoParameters);
-                return result;
+                return ShortLegalPersonInfoMethod.ExternalRun(shortPersonInfoParameters);
             }
             catch (Exception exception)
             {
@@ -113,8 +112,7 @@ namespace SolreVex.Fasade.Services
 
                 Logger.Instance.Info("FnsEgrService.RequestFullUlInfo", fullPersonRequestParameters);
 
-                var result = FullLegalPersonInfoMethod.ExternalSendRequest(fullPersonRequestParameters);
-                return result;
+                return FullLegalPersonInfoMethod.ExternalSendRequest(fullPersonRequestParameters);
             }
             catch (Exception exception)
             {
@@ -156,9 +154,7 @@ namespace SolreVex.Fasade.Services
                 // this string.
                 Logger.Instance.Info("FnsEgrService.EgrServiceGetFullULResponse", fullPersonResponseParameters);
 
-                var result = FullLegalPersonInfoMethod.ExternalGetResponse(fullPersonResponseParameters);
-
-                return result;
+                return FullLegalPersonInfoMethod.ExternalGetResponse(fullPersonResponseParameters);
             }
             catch (Exception exception)
             {
@@ -203,9 +199,7 @@ namespace SolreVex.Fasade.Services
 
                 Logger.Instance.Info("FnsEgrService.GetShortFlInfo", shortPersonInfoParameters);
 
-                var result = ShortIndividualPersonInfoMethod.ExternalRun(shortPersonInfoParameters);
-
-                return result;
+                return ShortIndividualPersonInfoMethod.ExternalRun(shortPersonInfoParameters);
             }
             catch (Exception exception)
             {
@@ -252,9 +246,7 @@ namespace SolreVex.Fasade.Services
 
                 Logger.Instance.Info("FnsEgrService.RequestFullFlInfo", fullPersonRequestParameters);
 
-                var result = FullIndividualPersonInfoMethod.ExternalSendRequest(fullPersonRequestParameters);
-
-                return result;
+                return FullIndividualPersonInfoMethod.ExternalSendRequest(fullPersonRequestParameters);
             }
             catch (Exception exception)
             {
@@ -295,9 +287,7 @@ namespace SolreVex.Fasade.Services
                 // The log tag differs from the method name here too.
                 Logger.Instance.Info("FnsEgrService.EgrServiceGetFullFLResponse", fullPersonResponseParameters);
 
-                var result = FullIndividualPersonInfoMethod.ExternalGetResponse(fullPersonResponseParameters);
-
-                return result;
+                return FullIndividualPersonInfoMethod.ExternalGetResponse(fullPersonResponseParameters);
             }
             catch (Exception exception)
             {

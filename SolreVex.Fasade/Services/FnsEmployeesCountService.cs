@@ -73,12 +73,11 @@ namespace SolreVex.Fasade.Services
                 Logger.Instance.Info(
                     "FnsEmployeesCountService.FnsEmployeesCountServiceResponse",
                     requestId);
-                var method = EmployeesCountMethod;
                 var responseParameters = new EmployeesCountMethodResponseParameters
                                              {
                                                  RequestId = requestId
                                              };
-                responseResult = method.ExternalGetResponse(responseParameters);
+                responseResult = EmployeesCountMethod.ExternalGetResponse(responseParameters);
             }
             catch (Exception ex)
             {

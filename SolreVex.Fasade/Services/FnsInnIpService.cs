@@ -110,9 +110,7 @@ namespace SolreVex.Fasade.Services
                 Logger.Instance.Info("FnsInnIpService.GetSingleInnIp", requestParameters);
 
                 // crmRequestId is not used by this call; only the parameters reach the service.
-                var smevResult = SingleInnIp.ExternalRun(requestParameters);
-
-                return smevResult;
+                return SingleInnIp.ExternalRun(requestParameters);
             }
             catch (Exception exception)
             {
