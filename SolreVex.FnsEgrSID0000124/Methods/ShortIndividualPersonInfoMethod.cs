@@ -6,8 +6,7 @@ using SolreVex.FnsEgrSID0000124.Methods.Results;
 namespace SolreVex.FnsEgrSID0000124.Methods
 {
     /// <summary>
-    /// Short sole-proprietor query. Its collect step returns FullPersonResponseResult, the same
-    /// type the full individual query uses.
+    /// Short sole-proprietor query. Its collect step returns IndividualPersonResponseResult.
     /// </summary>
     public class ShortIndividualPersonInfoMethod :
         AsyncMethodBase<ShortPersonRequestParameters, AsyncRequestResult, ShortPersonResponseParameters, IndividualPersonResponseResult>

@@ -5,8 +5,7 @@ using System.Runtime.InteropServices;
 namespace SolreVex.FnsEgrSID0000124.Methods.Results
 {
     /// <summary>
-    /// Result of the individual-person collect step. Both the short and the full individual queries
-    /// return it.
+    /// Result of the collect step of the full individual-person query.
     /// </summary>
     [ComVisible(true)]
     public class FullPersonResponseResult : MethodResult
